@@ -9,6 +9,7 @@ using System.Text;
 using System.Data;
 using System.Windows.Forms;
 using Obneza.HsHotelDAL.MealDAL;
+using NewProductionDataSetTableAdapters = Obneza.HsHotelDAL.MealDAL.NewProductionDataSetTableAdapters;
 
 namespace Obneza.Meal.ProductionV2
 {

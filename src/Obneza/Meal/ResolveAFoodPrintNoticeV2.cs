@@ -2,12 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Obneza.Common;
-using Obneza.HsHotelBLL.CommonBll;
-using Obneza.HsHotelBLL.MealBLL;
 using Obneza.HsHotelDAL.MealDAL;
-using Obneza.HsHotelDAL.MealDAL.MealBusinessDataSetTableAdapters;
-using Obneza.HsHotelDAL.MealDAL.AreasManageDataSetTableAdapters;
-using Obneza.HsHotelDAL.MealDAL.NewProductionDataSetTableAdapters;
 using System.Windows.Forms;
 using System.IO.Ports;
 
@@ -128,7 +123,7 @@ namespace Obneza.Meal
             printTaskFoodsList = new ProductionDataSet.PrintFoodsListDataTable();
             ProductionDataSet.FoodsPrintInfoDataTable foodsPrintListTable = new ProductionDataSet.FoodsPrintInfoDataTable();
             ProductionDataSet.FoodsPrintInfoRow ress_foodsPrintInfoRow = null;
-            DateTime currentDate = HsHotelEnvironment.GetServerDatetime();
+            DateTime currentDate = TalvoZoEnvironment.GetServerDatetime();
 
             if (v_DiningTablesRow != null)
             {
@@ -307,7 +302,7 @@ namespace Obneza.Meal
         /// <returns></returns>
         private bool ResolveAFood(ProductionDataSet.FoodsPrintInfoRow foodsPrintListRow)
         {
-            DateTime dtmNow = HsHotelEnvironment.GetServerDatetime();
+            DateTime dtmNow = TalvoZoEnvironment.GetServerDatetime();
 
             NewProductionDataSet.FoodPrinterSettingsDataTable settingsDT = GetFoodPrinterSettings(foodsPrintListRow);
             if (settingsDT.Rows.Count > 0)
@@ -531,7 +526,7 @@ namespace Obneza.Meal
             ptRow.FoodtypeId = FoodTypeId;		//品类ID
             ptRow.ReceivedJobPrinter = PrinterName;
             ptRow.ExecuteJobPrinter = PrinterName;
-            ptRow.BeginTime = HsHotelEnvironment.GetServerDatetime();
+            ptRow.BeginTime = TalvoZoEnvironment.GetServerDatetime();
             ptRow.PrintCause = fpNotice.PrintCause.ToString();
             ptRow.OrderFormFileName = mSuitString;
             ptRow.SubmitDatetime = SubmitDatetime;
@@ -831,7 +826,7 @@ namespace Obneza.Meal
             }
 
 
-            DateTime currentTime = HsHotelEnvironment.GetServerDatetime();//实行打印任务的当前日期和时间
+            DateTime currentTime = TalvoZoEnvironment.GetServerDatetime();//实行打印任务的当前日期和时间
             string time = currentTime.ToString("HH:mm:ss");
             foreach (ProductionDataSet.BusinessHour_PrintersRow row in mBusinessHourPrinterDT)
             {
