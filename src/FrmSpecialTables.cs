@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Obneza.HsHotelDAL.MealDAL.AreasManageDataSetTableAdapters;
 using Obneza.CommonBase;
-using Obneza.CommonBLL;
 using DiningTablesDataTable = Obneza.HsHotelDAL.MealDAL.AreasManageDataSet.DiningTablesDataTable;
 using DiningTablesRow = Obneza.HsHotelDAL.MealDAL.AreasManageDataSet.DiningTablesRow;
 

@@ -100,6 +100,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool ShowGroupPanel { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
     }
 
     public class GridOptionsSelection
