@@ -1,14 +1,12 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Obneza.Meal.Production;
 using Obneza.CommonBase;
 using System.Drawing.Printing;
 using Obneza.HsHotelDAL.MealDAL;
 using Obneza.HsHotelDAL.MealDAL.NewProductionDataSetTableAdapters;
 using ZXing;
 using ZXing.Common;
-using MealBusiness;
 
 namespace Obneza.Meal.ProductionV2
 {

@@ -15,6 +15,27 @@ namespace Obneza.Meal
         {
             return new HsHotelDAL.MealDAL.NewProductionDataSetTableAdapters.Production_FoodPrintOrderFormSettingsTableAdapter().GetData();
         }
+
+        /// <summary>
+        /// 单据格式设置界面用：全部单据设置
+        /// </summary>
+        public NewProductionDataSet.Production_FoodPrintOrderFormSettingsDataTable GetProduction_FoodPrintOrderFormSettings()
+        {
+            return GetFoodPrintOrderFormSettings();
+        }
+
+        /// <summary>
+        /// 保存一种单据的设置（按单据名更新已有的行）
+        /// </summary>
+        public void SaveFoodPrintOrderFormSettings(NewProductionDataSet.Production_FoodPrintOrderFormSettingsRow row)
+        {
+            SqlHelper.ExecuteNonQuery("UPDATE \"Production_FoodPrintOrderFormSettings\" SET \"BillName\"=@p1, \"BillTitle\"=@p2, \"PrintMode\"=@p3,"
+                + " \"IsSplitByFoodType\"=@p4, \"IsChangeTableReprint\"=@p5, \"IsHurryFoodReprint\"=@p6, \"IsServingFoodReprint\"=@p7,"
+                + " \"IsNotPrintServing\"=@p8, \"IsNotPrintReturnSuitFood\"=@p9 WHERE \"OrderFormName\"=@p0",
+                row.OrderFormName, row.BillName, row.BillTitle, row.PrintMode, row.IsSplitByFoodType, row.IsChangeTableReprint,
+                row.IsHurryFoodReprint, row["IsServingFoodReprint"], row.IsNotPrintServing, row.IsNotPrintReturnSuitFood);
+            row.AcceptChanges();
+        }
         #endregion
 
         #region 打印机

@@ -11,10 +11,8 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using Obneza.Common;
-using Obneza.MealBLL.ReportForms;
 using Obneza.HsHotelDAL.MealDAL;
 using Obneza.HsHotelDAL.MealDAL.NewProductionDataSetTableAdapters;
-using Obneza.Meal.ProductionV2;
 
 namespace Obneza.Meal
 {
@@ -192,7 +190,7 @@ namespace Obneza.Meal
             string sText = sRow.ItemText;
             // The t_head item shows the hotel name instead of the template text.
             if (sRow.ItemName == "t_head")
-                sText = HsHotelEnvironment.HotelBaseInfo.HotelName;
+                sText = TalvoZoEnvironment.HotelBaseInfo.HotelName;
 
             float fZoom = 1;  //缩放因子            
 
