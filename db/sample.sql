@@ -45,8 +45,8 @@ INSERT INTO "Foods" ("Id", "FoodNo", "FoodName", "FoodTypeId", "Price", "Specifi
     ('f0000000-0000-0000-0000-000000000004', '0301', '啤酒', 'c0000000-0000-0000-0000-000000000003', 8, '瓶', 'pj');
 
 -- 一台本机的网络打印机（stubs/printer 代替），打印全部区域全部品类的厨房分单
-INSERT INTO "Printers" ("Id", "PrinterName", "PrinterIOType", "BrandAndType", "NETIP", "PrinterStatus", "ChangePrinterName", "IsPrinterGroup", "PrintTimeout") VALUES
-    ('90000000-0000-0000-0000-000000000001', '热菜打印机', 'NET', '佳博80系列', '127.0.0.1', 1, '', false, 60);
+INSERT INTO "Printers" ("Id", "PrinterName", "PrinterIOType", "BrandAndType", "driverName", "portName", "portRate", "NETIP", "PrinterStatus", "ChangePrinterName", "IsPrinterGroup", "PrintTimeout") VALUES
+    ('90000000-0000-0000-0000-000000000001', '热菜打印机', 'NET', '佳博80系列', '', '', '', '127.0.0.1', 1, '', false, 60);
 
 INSERT INTO "Production_FoodPrinterSettings" ("Id", "PrinterId", "BillStyle") VALUES
     ('91000000-0000-0000-0000-000000000001', '90000000-0000-0000-0000-000000000001', 'KitchenFoodProduction80');

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Obneza.CommonBase;
-using Obneza.CommonBLL;
-using Obneza.EmpowermentBLL;
 using DevExpress.XtraEditors.Controls;
 using Obneza.HsHotelDAL.MealDAL;
 using Keys = System.Windows.Forms.Keys;

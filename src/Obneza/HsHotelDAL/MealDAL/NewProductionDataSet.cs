@@ -7,7 +7,7 @@ using System.Data;
 
 namespace Obneza.HsHotelDAL.MealDAL
 {
-    public class NewProductionDataSet : DataSet
+    public partial class NewProductionDataSet : DataSet
     {
         #region Production_FoodPrintOrderFormSettings 单据设置
         public class Production_FoodPrintOrderFormSettingsDataTable : TypedTable<Production_FoodPrintOrderFormSettingsRow>
