@@ -20,9 +20,14 @@ INSERT INTO "Departments" ("Id", "DepartmentNo", "DepartmentName", "IsKitchen") 
     ('d0000000-0000-0000-0000-000000000001', '01', '厨房', true),
     ('d0000000-0000-0000-0000-000000000002', '02', '前厅', false);
 
-INSERT INTO "Employees" ("Id", "EmployeeNo", "EmployeeName", "DepartmentId", "Spell") VALUES
-    ('e0000000-0000-0000-0000-000000000001', '001', '管理员', 'd0000000-0000-0000-0000-000000000002', 'gly'),
-    ('e0000000-0000-0000-0000-000000000002', '002', '张服务', 'd0000000-0000-0000-0000-000000000002', 'zfw');
+-- 密码都是 123；003 有打印监控的权限，002 没有
+INSERT INTO "Employees" ("Id", "EmployeeNo", "EmployeeName", "DepartmentId", "Spell", "Password") VALUES
+    ('e0000000-0000-0000-0000-000000000001', '001', '管理员', 'd0000000-0000-0000-0000-000000000002', 'gly', md5('123')),
+    ('e0000000-0000-0000-0000-000000000002', '002', '张服务', 'd0000000-0000-0000-0000-000000000002', 'zfw', md5('123')),
+    ('e0000000-0000-0000-0000-000000000003', '003', '李厨师', 'd0000000-0000-0000-0000-000000000001', 'lcs', md5('123'));
+
+INSERT INTO "Actions" ("EmployeeId", "ControlName") VALUES
+    ('e0000000-0000-0000-0000-000000000003', 'MealFoodsPrintManagement');
 
 INSERT INTO "DiningAreas" ("Id", "DiningAreaNo", "DiningAreaName", "Spell") VALUES
     ('a0000000-0000-0000-0000-000000000001', '01', '大厅', 'dt'),

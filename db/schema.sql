@@ -11,6 +11,12 @@ CREATE TABLE "HotelBaseInfo" (
     "HotelName" varchar(100) NOT NULL
 );
 
+-- 打印监控的状态（名称“打印监控”：运行、停止、未启动）与它的打印机，供安装、升级程序读取
+CREATE TABLE "PrinterStatus" (
+    "PrinterName" varchar(100) PRIMARY KEY,
+    "Status"      varchar(20) NOT NULL DEFAULT ''
+);
+
 -- 员工、部门、权限
 CREATE TABLE "Departments" (
     "Id"             uuid PRIMARY KEY,
@@ -33,7 +39,15 @@ CREATE TABLE "Employees" (
     "IsOperator"     boolean NOT NULL DEFAULT true,
     "NationId"       int NOT NULL DEFAULT 0,
     "Sex"            varchar(2) NOT NULL DEFAULT '男',
-    "Spell"          varchar(50) NOT NULL DEFAULT ''
+    "Spell"          varchar(50) NOT NULL DEFAULT '',
+    "Password"       varchar(32) NOT NULL DEFAULT ''  -- 登录密码的 md5（十六进制）
+);
+
+-- 员工可用的功能（权限），ControlName 为功能名，如打印监控 MealFoodsPrintManagement
+CREATE TABLE "Actions" (
+    "EmployeeId"  uuid NOT NULL REFERENCES "Employees"("Id") ON DELETE CASCADE,
+    "ControlName" varchar(100) NOT NULL,
+    PRIMARY KEY ("EmployeeId", "ControlName")
 );
 
 -- 餐厅区域、餐台

@@ -21,12 +21,13 @@ namespace Obneza.Common
     public class Employee
     {
         /// <summary>
-        /// 员工；onlyActive 为 true 时不含已离职的
+        /// 员工（不含登录密码）；onlyActive 为 true 时不含已离职的
         /// </summary>
         public EmployeeDataSet.EmployeesDataTable GetEmployees(bool onlyActive)
         {
             return SqlHelper.Fill(new EmployeeDataSet.EmployeesDataTable(),
-                "SELECT * FROM \"Employees\" WHERE NOT (@p0 AND \"IsDimission\") ORDER BY \"EmployeeNo\"", onlyActive);
+                "SELECT \"Id\",\"Birthday\",\"Comment\",\"DepartmentId\",\"EmployeeName\",\"EmployeeNo\",\"EnableDerate\",\"EnableLoginPDA\",\"IdentityCard\","
+                + "\"IsDimission\",\"IsOperator\",\"NationId\",\"Sex\",\"Spell\" FROM \"Employees\" WHERE NOT (@p0 AND \"IsDimission\") ORDER BY \"EmployeeNo\"", onlyActive);
         }
     }
 }

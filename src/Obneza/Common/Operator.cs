@@ -1,5 +1,5 @@
 /*
- * 操作员登录：按岗位和员工编号登录，登录后成为 TalvoZoEnvironment.CurrentOperator。
+ * 操作员登录：按岗位和员工编号登录（退出等再次登录时还要密码），登录后成为 TalvoZoEnvironment.CurrentOperator。
  */
 using System;
 using Obneza.HsHotelDAL;
@@ -44,6 +44,20 @@ namespace Obneza.Common
             }
             TalvoZoEnvironment.CurrentOperator = this;
             return found;
+        }
+
+        /// <summary>
+        /// 凭员工编号与密码登录：员工在职且密码相符时登录并设为当前操作员，返回 true；否则当前操作员不变，返回 false
+        /// </summary>
+        public bool Login(string station, string user, string password)
+        {
+            object count = SqlHelper.ExecuteScalar("SELECT count(*) FROM \"Employees\" WHERE \"EmployeeNo\"=@p0 AND \"Password\"=md5(@p1) AND NOT \"IsDimission\"",
+                user, password);
+            if (Convert.ToInt32(count) == 0)
+            {
+                return false;
+            }
+            return Login(station, user);
         }
     }
 }

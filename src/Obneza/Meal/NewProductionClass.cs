@@ -1,5 +1,5 @@
 /*
- * 新厨打设置的读写：单据设置、打印机与打印机组、解析器用的菜品打印规则。
+ * 新厨打设置的读写：单据设置、打印机与打印机组、解析器用的菜品打印规则，以及清除未打印的任务。
  */
 using System;
 using System.Data;
@@ -48,6 +48,15 @@ namespace Obneza.Meal
         }
 
         /// <summary>
+        /// 实际的打印机（不含打印机组）：名称、故障时转移任务的打印机、故障多少秒后转移
+        /// </summary>
+        public NewProductionDataSet.RealPrintersDataTable GetPrintersNoGroup()
+        {
+            return SqlHelper.Fill(new NewProductionDataSet.RealPrintersDataTable(), "SELECT \"PrinterName\", \"ChangePrinterName\", \"PrintTimeout\" FROM \"Printers\""
+                + " WHERE NOT \"IsPrinterGroup\" ORDER BY \"PrinterName\"");
+        }
+
+        /// <summary>
         /// 打印机组，每组的成员按加入的顺序（轮流打印的顺序）
         /// </summary>
         public ProductionDataSet.Production_PrinterGroupsDataTable QueryPrinterGroups()
@@ -60,6 +69,17 @@ namespace Obneza.Meal
                     + " JOIN \"Printers\" p ON p.\"Id\"=d.\"PrinterId\" WHERE d.\"PrinterGroupId\"=@p0 ORDER BY d.\"SortNo\"", group.Id);
             }
             return groups;
+        }
+        #endregion
+
+        #region 打印任务
+        /// <summary>
+        /// 清除一台打印机还没处理完的打印任务：标记为已处理、不再打印（单据不再打出）
+        /// </summary>
+        public void ClearUnPrintTasks(string printerName)
+        {
+            SqlHelper.ExecuteNonQuery("UPDATE \"PrintTask\" SET \"IsHandle\"=true, \"HandleTime\"=LOCALTIMESTAMP, \"JobStatus\"='清除未打印任务'"
+                + " WHERE \"ExecuteJobPrinter\"=@p0 AND (\"IsHandle\" IS NULL OR NOT \"IsHandle\")", printerName);
         }
         #endregion
 

@@ -1,5 +1,5 @@
 /*
- * 点菜打印：读点菜的打印信息，保存消息的分解结果，以及打印任务、打印记录的读写。
+ * 点菜打印：读点菜的打印信息，保存消息的分解结果，以及打印任务、打印记录的读写与重新打印。
  */
 using System;
 using System.Data;
@@ -10,6 +10,114 @@ namespace Obneza.Meal
 {
     public class OrderFoodsPrint
     {
+        #region 历史打印记录与重新打印
+        // 重新打印时照抄的任务列与菜品列
+        private const string TaskCopyColumns = "\"DiningTableId\",\"DiningTableNo\",\"DiningTableName\",\"OrderFormId\",\"OrderFormType\",\"OldDiningTableId\","
+            + "\"OldDiningTableNo\",\"OldDiningTableName\",\"FoodtypeId\",\"OrderFormFileName\",\"SubmitDatetime\",\"IsSuitNamePrintTitle\",\"SuitCaptainId\","
+            + "\"PlatTypeId\",\"AddTitleString\",\"AddCommentString\"";
+        private const string FoodCopyColumns = "\"OrderFoodId\",\"FoodTypeId\",\"FoodTypeName\",\"FoodId\",\"FoodNo\",\"FoodName\",\"Specification\",\"Price\","
+            + "\"Quantity\",\"OrderFoodCategory\",\"IsServing\",\"ArrangedTableId\",\"CaptainsOrderId\",\"MealCaptainsOrderId\",\"CaptainsOrderName\",\"DiningTableId\","
+            + "\"DiningTableName\",\"DiningTableNo\",\"IsReturnSale\",\"IsHurried\",\"Tastes4Food\",\"AvoidCertains4Food\",\"ProductMethods4Food\",\"Comment4Food\","
+            + "\"NumberOfPerson\",\"AvoidCertains4Table\",\"Comment4Table\",\"Tastes4Table\",\"OrdererId\",\"OrdererName\",\"OrdererNo\",\"SerialNo\"";
+
+        /// <summary>
+        /// 打印过的菜：每个打印任务的每道菜一行，提交时间在 [beginDate, endDate) 内。
+        /// 餐台编号、菜名、点菜员编号按 LIKE 匹配，为 null 时不限；转移（原始打印机与执行打印机不同）、完成为 null 时不限。
+        /// </summary>
+        public ProductionDataSet.FoodsPrintListDataTable QueryPrintFoodList(DateTime beginDate, DateTime endDate, string diningTableNo, string foodName, string ordererNo,
+            bool? isTransferred, bool? isCompleted)
+        {
+            return SqlHelper.Fill(new ProductionDataSet.FoodsPrintListDataTable(), "SELECT * FROM (SELECT f.\"Id\", f.\"OrderFoodId\", f.\"FoodNo\", f.\"FoodName\","
+                + " f.\"DiningTableNo\", f.\"DiningTableName\", t.\"OrderFormId\", COALESCE(t.\"IsCompleted\", false) AS \"IsCompleted\","
+                + " t.\"ReceivedJobPrinter\"<>t.\"ExecuteJobPrinter\" AS \"IsTransferred\", t.\"BeginTime\" AS \"ReceivedTime\", t.\"CompletedTime\","
+                + " t.\"ReceivedJobPrinter\", t.\"ExecuteJobPrinter\", t.\"JobStatus\", f.\"ProductMethods4Food\", f.\"IsServing\", f.\"IsHurried\", f.\"IsReturnSale\","
+                + " f.\"OrdererId\", f.\"OrdererNo\", f.\"OrdererName\", f.\"ArrangedTableId\", f.\"NumberOfPerson\", f.\"DiningTableId\", f.\"MealCaptainsOrderId\","
+                + " f.\"CaptainsOrderId\", f.\"CaptainsOrderName\", t.\"JobIdentity\","
+                + " CASE WHEN t.\"ReceivedJobPrinter\"<>t.\"ExecuteJobPrinter\" THEN t.\"BeginTime\" END AS \"transfertime\", f.\"FoodTypeId\", f.\"FoodTypeName\","
+                + " f.\"FoodId\", f.\"Specification\", f.\"Price\", f.\"Quantity\", f.\"AvoidCertains4Food\", f.\"Tastes4Food\", f.\"Comment4Food\","
+                + " f.\"AvoidCertains4Table\", f.\"Tastes4Table\", f.\"Comment4Table\", f.\"SerialNo\", f.\"OrderFoodCategory\""
+                + " FROM \"PrintTask\" t JOIN \"PrintFoodsList\" f ON f.\"PrintTaskId\"=t.\"TaskId\") h"
+                + " WHERE \"ReceivedTime\">=@p0 AND \"ReceivedTime\"<@p1 AND (@p2::text IS NULL OR \"DiningTableNo\" LIKE @p2)"
+                + " AND (@p3::text IS NULL OR \"FoodName\" LIKE @p3) AND (@p4::text IS NULL OR \"OrdererNo\" LIKE @p4)"
+                + " AND (@p5::boolean IS NULL OR \"IsTransferred\"=@p5) AND (@p6::boolean IS NULL OR \"IsCompleted\"=@p6)"
+                + " ORDER BY \"ReceivedTime\", \"Id\"", beginDate, endDate, diningTableNo, foodName, ordererNo, isTransferred, isCompleted);
+        }
+
+        /// <summary>
+        /// 在打印过这道菜的打印机上，重新打印只有这一道菜的单据
+        /// </summary>
+        public void RePrintAFood(ProductionDataSet.FoodsPrintListRow row)
+        {
+            RePrint(row, true);
+        }
+
+        /// <summary>
+        /// 在打印过这道菜的打印机上，重新打印这道菜所在任务的全部菜
+        /// </summary>
+        public void RePrintATask(ProductionDataSet.FoodsPrintListRow row)
+        {
+            RePrint(row, false);
+        }
+
+        /// <summary>
+        /// 照抄这道菜所在的任务（执行打印机为这一行的那一份）为新任务，打印原因为重新打印，由该打印机接收和执行
+        /// </summary>
+        private void RePrint(ProductionDataSet.FoodsPrintListRow row, bool onlyThisFood)
+        {
+            Guid taskId = Guid.NewGuid();
+            SqlHelper.InTransaction((conn, tran) =>
+            {
+                SqlHelper.Execute(conn, tran, "INSERT INTO \"PrintTask\" (\"TaskId\",\"FoodNames\",\"ReceivedJobPrinter\",\"ExecuteJobPrinter\",\"BeginTime\",\"PrintCause\","
+                    + TaskCopyColumns + ") SELECT @p0, CASE WHEN @p3 THEN f.\"FoodName\" ELSE t.\"FoodNames\" END, t.\"ExecuteJobPrinter\", t.\"ExecuteJobPrinter\","
+                    + " LOCALTIMESTAMP, @p4, t." + TaskCopyColumns.Replace(",", ",t.") + " FROM \"PrintTask\" t JOIN \"PrintFoodsList\" f ON f.\"PrintTaskId\"=t.\"TaskId\""
+                    + " WHERE f.\"Id\"=@p1 AND t.\"ExecuteJobPrinter\"=@p2 ORDER BY t.\"No\" DESC LIMIT 1",
+                    taskId, row.Id, row.ExecuteJobPrinter, onlyThisFood, EnumPrintCause.Reprint.ToString());
+                SqlHelper.Execute(conn, tran, "INSERT INTO \"PrintFoodsList\" (\"PrintTaskId\"," + FoodCopyColumns + ") SELECT @p0," + FoodCopyColumns
+                    + " FROM \"PrintFoodsList\" WHERE \"PrintTaskId\"=(SELECT \"PrintTaskId\" FROM \"PrintFoodsList\" WHERE \"Id\"=@p1) AND (NOT @p2 OR \"Id\"=@p1)"
+                    + " ORDER BY \"Id\"", taskId, row.Id, onlyThisFood);
+            });
+        }
+
+        /// <summary>
+        /// 打印机状态的变化记录，日志时间在 [beginDate, endDate) 内，打印机名称按 LIKE 匹配（"%" 为全部）
+        /// </summary>
+        public ProductionDataSet.PrinterLogDataTable QueryPrinterLog(DateTime beginDate, DateTime endDate, string printerName)
+        {
+            return SqlHelper.Fill(new ProductionDataSet.PrinterLogDataTable(), "SELECT * FROM \"PrinterLog\" WHERE \"LogTime\">=@p0 AND \"LogTime\"<@p1"
+                + " AND \"PrinterName\" LIKE @p2 ORDER BY \"LogTime\", \"id\"", beginDate, endDate, printerName);
+        }
+
+        /// <summary>
+        /// 全部单据设置（历史记录中由单据编号显示单据类型）
+        /// </summary>
+        public NewProductionDataSet.Production_FoodPrintOrderFormSettingsDataTable GetFoodPrintOrderForms()
+        {
+            return new HsHotelDAL.MealDAL.NewProductionDataSetTableAdapters.Production_FoodPrintOrderFormSettingsTableAdapter().GetData();
+        }
+        #endregion
+
+        #region 时段替换打印机
+        /// <summary>
+        /// 保存时段替换打印机：全部换成表中（未删除）的行
+        /// </summary>
+        public void SaveBusinessHour_Printers(ProductionDataSet.BusinessHour_PrintersDataTable table)
+        {
+            SqlHelper.InTransaction((conn, tran) =>
+            {
+                SqlHelper.Execute(conn, tran, "DELETE FROM \"BusinessHour_Printers\"");
+                foreach (ProductionDataSet.BusinessHour_PrintersRow row in table.Rows)
+                {
+                    if (row.RowState != DataRowState.Deleted)
+                    {
+                        SqlHelper.Execute(conn, tran, "INSERT INTO \"BusinessHour_Printers\" (\"PrinterName\",\"BeginTime\",\"EndTime\",\"ReplacePrinterName\")"
+                            + " VALUES (@p0,@p1,@p2,@p3)", row.PrinterName, row.BeginTime, row.EndTime, row.ReplacePrinterName);
+                    }
+                }
+            });
+            table.AcceptChanges();
+        }
+        #endregion
+
         #region 消息分解
         /// <summary>
         /// 一条点菜的打印信息（菜品、品类、点菜员、点菜单、开台、餐台），没有时为 null。

@@ -462,6 +462,7 @@ namespace Obneza.HsHotelDAL.MealDAL
         {
             internal FoodsPrintListRow(DataRowBuilder builder) : base(builder) { }
             public int Id { get { return Get<int>("Id"); } set { this["Id"] = value; } }
+            public string ExecuteJobPrinter { get { return Get<string>("ExecuteJobPrinter"); } set { this["ExecuteJobPrinter"] = value; } }
         }
         #endregion
     }
