@@ -64,9 +64,9 @@ INSERT INTO "Production_FoodPrinterSettings_FoodTypes" ("Id", "PrinterId", "Food
 INSERT INTO "Production_KitChenBillSort" ("KitchenBillNo", "SortNo") VALUES
     ('BarSwipeFood', 1), ('KitchenSwipeFood', 2), ('KitchenFoodProduction', 3), ('BackupForm', 4), ('OtherForm', 5);
 
--- 单据设置：五种单据 × 四种纸张，模板名为“单据名+纸张”（标签为 40X20）
+-- 单据设置：五种单据 × 四种纸张，模板名为“单据名+纸张”（标签为 40X20，一菜一单）
 INSERT INTO "Production_FoodPrintOrderFormSettings" ("Id", "OrderFormName", "BillName", "BillTitle", "PrintMode")
-SELECT md5(k.name || p.paper)::uuid, k.name || p.paper, k.title || p.label, k.title, 2
+SELECT md5(k.name || p.paper)::uuid, k.name || p.paper, k.title || p.label, k.title, CASE WHEN p.paper = '40X20' THEN 1 ELSE 2 END
 FROM (VALUES ('BarSwipeFood', '前台划菜单'), ('KitchenSwipeFood', '厨房划菜单'), ('KitchenFoodProduction', '厨房分单'),
              ('BackupForm', '备份单'), ('OtherForm', '其它单')) AS k(name, title)
 CROSS JOIN (VALUES ('58', '58'), ('76', '76'), ('80', '80'), ('40X20', '标签')) AS p(paper, label);

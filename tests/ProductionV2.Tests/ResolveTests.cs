@@ -14,7 +14,7 @@ namespace ProductionV2.Tests
     /// </summary>
     public class ResolveTests : DbTest
     {
-        private static void Resolve()
+        internal static void Resolve()
         {
             PrintTaskResolveV2 resolver = new PrintTaskResolveV2();
             resolver.StartResolveTask();

@@ -65,6 +65,24 @@ namespace ProductionV2.Tests
             return form.ShowDialog();
         }
 
+        /// <summary>
+        /// Runs the steps once on the next form of type T that shows (a dialog opened by other steps).
+        /// </summary>
+        public void OnShown<T>(Action<T> steps) where T : Form
+        {
+            EventHandler tick = null;
+            tick = (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null)
+                {
+                    mTimer.Tick -= tick;
+                    steps(form);
+                }
+            };
+            mTimer.Tick += tick;
+        }
+
         public static object Field(object owner, string name)
         {
             for (Type t = owner.GetType(); t != null; t = t.BaseType)

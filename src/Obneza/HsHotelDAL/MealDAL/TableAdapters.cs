@@ -29,12 +29,13 @@ namespace Obneza.HsHotelDAL.MealDAL.NewProductionDataSetTableAdapters
         }
 
         /// <summary>
-        /// 一个模板的各项；modelKind 为模板种类（厨房单 CookBill、通知单 AdviceNoteBill 等）
+        /// 一个模板的各项；modelKind 为模板种类（厨房单 CookBill、通知单 AdviceNoteBill 等）。
+        /// 表头、明细、汇总依次排列，区域内按行号、横坐标：预览按此顺序绘制，换行的项只把排在它后面的项往下推。
         /// </summary>
         public NewProductionDataSet.Meal_SaveModelDataTable GetDataByModelName(string modelName, string modelKind)
         {
-            return SqlHelper.Fill(new NewProductionDataSet.Meal_SaveModelDataTable(),
-                SelectModel + "WHERE \"ModelName\"=@p0 AND \"ModelKind\"=@p1 ORDER BY \"ItemOrde\",\"ItemX\"", modelName, modelKind);
+            return SqlHelper.Fill(new NewProductionDataSet.Meal_SaveModelDataTable(), SelectModel + "WHERE \"ModelName\"=@p0 AND \"ModelKind\"=@p1"
+                + " ORDER BY CASE \"AreaType\" WHEN 'Header' THEN 0 WHEN 'Detail' THEN 1 ELSE 2 END,\"ItemOrde\",\"ItemX\"", modelName, modelKind);
         }
     }
 }
