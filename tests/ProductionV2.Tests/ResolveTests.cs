@@ -26,14 +26,14 @@ namespace ProductionV2.Tests
             resolver.StopResolveTask();
         }
 
-        private static DataTable Tasks()
+        internal static DataTable Tasks()
         {
             return SqlHelper.Fill(new DataTable(), "SELECT t.\"No\", t.\"ExecuteJobPrinter\", t.\"OrderFormType\", t.\"DiningTableNo\", t.\"FoodNames\", t.\"PrintCause\","
                 + " (SELECT string_agg(f.\"FoodName\" || '×' || f.\"Quantity\"::int, ',' ORDER BY f.\"Id\") FROM \"PrintFoodsList\" f WHERE f.\"PrintTaskId\"=t.\"TaskId\") AS \"Foods\""
                 + " FROM \"PrintTask\" t ORDER BY t.\"No\"");
         }
 
-        private static Guid AddPrinter(string name, bool isGroup = false)
+        internal static Guid AddPrinter(string name, bool isGroup = false)
         {
             Guid id = Guid.NewGuid();
             Sql("INSERT INTO \"Printers\" (\"Id\",\"PrinterName\",\"PrinterIOType\",\"BrandAndType\",\"NETIP\",\"IsPrinterGroup\") VALUES (@p0,@p1,'NET','佳博80系列','127.0.0.1',@p2)", id, name, isGroup);

@@ -32,13 +32,8 @@ namespace ProductionV2.Tests
                     continue;
                 }
                 Messages.Add((string)Field(form, "msgbox_text"));
-                foreach (Button button in (Button[])Field(form, "buttons"))
-                {
-                    if (button != null && button.DialogResult == Answer)
-                    {
-                        button.PerformClick();
-                    }
-                }
+                // Mono's OK and Yes buttons carry no DialogResult of their own; the box returns the form's
+                form.DialogResult = Answer;
                 form.Close();
             }
         }

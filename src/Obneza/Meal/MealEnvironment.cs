@@ -22,6 +22,7 @@ namespace Obneza.Meal
         public static bool IsUseOldPrinterAssign
         {
             get { return GetBool("IsUseOldPrinterAssign"); }
+            set { TalvoZoEnvironment.SetParameter("IsUseOldPrinterAssign", value ? "1" : "0"); }
         }
 
         /// <summary>
@@ -30,6 +31,7 @@ namespace Obneza.Meal
         public static bool IsKitChenCombineSameFoods
         {
             get { return GetBool("IsKitChenCombineSameFoods"); }
+            set { TalvoZoEnvironment.SetParameter("IsKitChenCombineSameFoods", value ? "1" : "0"); }
         }
 
         /// <summary>
@@ -38,6 +40,7 @@ namespace Obneza.Meal
         public static int KitChenPrintFoodSort
         {
             get { return Convert.ToInt32(TalvoZoEnvironment.GetParameter("KitChenPrintFoodSort", "0")); }
+            set { TalvoZoEnvironment.SetParameter("KitChenPrintFoodSort", value.ToString()); }
         }
 
         /// <summary>
@@ -46,6 +49,7 @@ namespace Obneza.Meal
         public static bool IsKitChenPrintSuitFoodTogether
         {
             get { return GetBool("IsKitChenPrintSuitFoodTogether"); }
+            set { TalvoZoEnvironment.SetParameter("IsKitChenPrintSuitFoodTogether", value ? "1" : "0"); }
         }
 
         /// <summary>
@@ -54,6 +58,7 @@ namespace Obneza.Meal
         public static int SubmiteFoodPromptTime
         {
             get { return Convert.ToInt32(TalvoZoEnvironment.GetParameter("SubmiteFoodPromptTime", "0")); }
+            set { TalvoZoEnvironment.SetParameter("SubmiteFoodPromptTime", value.ToString()); }
         }
 
         /// <summary>
@@ -62,6 +67,7 @@ namespace Obneza.Meal
         public static bool PrintSuitNameForBills
         {
             get { return GetBool("PrintSuitNameForBills"); }
+            set { TalvoZoEnvironment.SetParameter("PrintSuitNameForBills", value ? "1" : "0"); }
         }
 
         /// <summary>
@@ -70,6 +76,7 @@ namespace Obneza.Meal
         public static bool IsPrintManyAdviceNoteBill
         {
             get { return GetBool("IsPrintManyAdviceNoteBill"); }
+            set { TalvoZoEnvironment.SetParameter("IsPrintManyAdviceNoteBill", value ? "1" : "0"); }
         }
 
         private static bool GetBool(string name)

@@ -87,7 +87,7 @@ namespace Obneza.Meal
         /// <summary>
         /// 每台打印机（组）打印的每种单据，与其范围（区域或餐台 × 品类或菜品）的组合。
         /// SignClass 越小越精确：1 餐台+菜品，2 餐台+品类，3 区域+菜品，4 区域+品类。
-        /// 使用旧版分配（高级厨打设置）时，再加上菜品打印机分配中的五种打印机，所有餐台记为全部区域。
+        /// 使用旧版分配（高级厨打设置）时，改用菜品打印机分配中的五种打印机，所有餐台记为全部区域。
         /// </summary>
         public NewProductionDataSet.FoodPrinterSettingsDataTable GetFoodPrinterSettings()
         {
@@ -99,6 +99,7 @@ namespace Obneza.Meal
                 + "  UNION ALL SELECT \"PrinterId\", NULL, \"DiningTableId\" FROM \"Production_FoodPrinterSettings_DiningTables\") r ON r.\"PrinterId\"=p.\"Id\""
                 + " JOIN (SELECT \"PrinterId\", \"FoodTypeId\", NULL::uuid AS \"FoodId\" FROM \"Production_FoodPrinterSettings_FoodTypes\""
                 + "  UNION ALL SELECT \"PrinterId\", NULL, \"FoodId\" FROM \"Production_FoodPrinterSettings_Foods\") k ON k.\"PrinterId\"=p.\"Id\""
+                + " WHERE NOT @p0"
                 + " UNION ALL"
                 + " SELECT x.\"PrinterName\", x.\"IsPrinterGroup\", x.\"BillStyle\","
                 + " CASE WHEN a.\"DiningTableId\"=@p1 THEN @p1 END, NULLIF(a.\"DiningTableId\", @p1), CASE WHEN a.\"FoodId\" IS NULL THEN a.\"FoodTypeId\" END, a.\"FoodId\","

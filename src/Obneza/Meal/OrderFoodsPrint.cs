@@ -2,6 +2,7 @@
  * 点菜打印：读点菜的打印信息，保存消息的分解结果，以及打印任务、打印记录的读写与重新打印。
  */
 using System;
+using System.Collections.Generic;
 using System.Data;
 using Obneza.HsHotelDAL;
 using Obneza.HsHotelDAL.MealDAL;
@@ -174,6 +175,58 @@ namespace Obneza.Meal
                 }
             });
             rowMsg.AcceptChanges();
+        }
+        #endregion
+
+        #region 菜品打印机分配（高级厨打设置）
+        /// <summary>
+        /// 全部菜品（品类）按餐台的打印机分配
+        /// </summary>
+        public ProductionDataSet.FoodPrinterAssignDataTable GetFoodsPrinters()
+        {
+            return SqlHelper.Fill(new ProductionDataSet.FoodPrinterAssignDataTable(), "SELECT * FROM \"FoodPrinterAssign\" ORDER BY \"Id\"");
+        }
+
+        /// <summary>
+        /// 按行状态存回分配表（新增、修改、删除）
+        /// </summary>
+        public void SetFoodsPrinters(ProductionDataSet.FoodPrinterAssignDataTable foodPrinterAssigns)
+        {
+            SaveFoodsPrinters(null, null, null, foodPrinterAssigns);
+        }
+
+        /// <summary>
+        /// 按菜例设置：先删去这些菜在这些餐台（Guid.Empty 为全部餐台）上原有的分配，再存入新的分配
+        /// </summary>
+        public void SetFoodsPrinters(List<Guid> foodIdList, List<Guid> tableList, ProductionDataSet.FoodPrinterAssignDataTable foodPrinterAssigns)
+        {
+            SaveFoodsPrinters("DELETE FROM \"FoodPrinterAssign\" WHERE \"FoodId\"=ANY(@p0) AND \"DiningTableId\"=ANY(@p1)",
+                foodIdList, tableList, foodPrinterAssigns);
+        }
+
+        /// <summary>
+        /// 按菜类设置：先删去这些品类在这些餐台上原有的（不指定菜例的）分配，再存入新的分配
+        /// </summary>
+        public void SetFoodsPrintersFoodTypes(List<Guid> foodTypeList, List<Guid> tableList, ProductionDataSet.FoodPrinterAssignDataTable foodPrinterAssigns)
+        {
+            SaveFoodsPrinters("DELETE FROM \"FoodPrinterAssign\" WHERE \"FoodTypeId\"=ANY(@p0) AND \"FoodId\" IS NULL AND \"DiningTableId\"=ANY(@p1)",
+                foodTypeList, tableList, foodPrinterAssigns);
+        }
+
+        private void SaveFoodsPrinters(string deleteSql, List<Guid> idList, List<Guid> tableList, ProductionDataSet.FoodPrinterAssignDataTable foodPrinterAssigns)
+        {
+            SqlHelper.InTransaction((conn, tran) =>
+            {
+                if (deleteSql != null)
+                {
+                    SqlHelper.Execute(conn, tran, deleteSql, idList.ToArray(), tableList.ToArray());
+                }
+                foreach (DataRow row in foodPrinterAssigns.Rows)
+                {
+                    SqlHelper.SaveRow(conn, tran, row, "FoodPrinterAssign", "Id", "Id");
+                }
+            });
+            foodPrinterAssigns.AcceptChanges();
         }
         #endregion
     }
