@@ -406,3 +406,30 @@ CREATE TABLE "PrinterLog" (
     "CurrentPrinterStatus"  varchar(50) NOT NULL,
     "LogTime"               timestamp NOT NULL
 );
+
+-- 消费单、通知单的打印请求（前台或点菜宝写入，打印机空闲时打印，打印后标记）
+CREATE TABLE "PdaPrintConsumBill" (
+    "Id"                 uuid PRIMARY KEY,
+    "BillsId"            uuid NOT NULL,                 -- 开台（Meal_ArrangedTables）的 Id，打印这次开台所点的菜
+    "ConsumeBillStyle"   varchar(30) NOT NULL,          -- ConsumeBill58 为 58 纸，其他为 80 纸
+    "ReceivedJobPrinter" varchar(100) NOT NULL,         -- 打印的打印机；出错时改为“打印出错”
+    "CreateTime"         timestamp NOT NULL DEFAULT LOCALTIMESTAMP,
+    "CookPrint"          boolean NOT NULL DEFAULT false,
+    "IsCompleted"        boolean NOT NULL DEFAULT false,
+    "IsTransferred"      boolean NOT NULL DEFAULT false,
+    "TransferTime"       timestamp NULL
+);
+
+CREATE TABLE "AdviceNotePrintList" (
+    "Id"                 uuid PRIMARY KEY,
+    "BillStyle"          varchar(30) NOT NULL,          -- AdviceNoteBill58 为 58 纸，其他为 80 纸
+    "ReceivedJobPrinter" varchar(100) NOT NULL,
+    "DiningTableNo"      varchar(20) NOT NULL DEFAULT '',
+    "DiningTableName"    varchar(100) NOT NULL DEFAULT '',
+    "AdviceNote"         varchar(500) NOT NULL DEFAULT '', -- 通知的内容
+    "CreateTime"         timestamp NOT NULL DEFAULT LOCALTIMESTAMP,
+    "CookPrint"          boolean NOT NULL DEFAULT false,
+    "IsCompleted"        boolean NOT NULL DEFAULT false,
+    "IsTransferred"      boolean NOT NULL DEFAULT false,
+    "TransferTime"       timestamp NULL
+);

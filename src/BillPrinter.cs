@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System;
 using System.Threading;
-using Obneza.Pos.BLL;
 
 namespace Obneza.Meal.ProductionV2
 {

@@ -40,7 +40,7 @@ namespace Obneza.Meal.ProductionV2
         {
             byte[] bytes = Encoding.GetEncoding("gb18030").GetBytes(str_send);
             iWriteLen = bytes.Length;
-            if (this.Write(str_send))
+            if (this.Write(bytes))
             {
                 return EnumPrinterOperationStatus.OPERATION_OK;
             }
@@ -49,8 +49,10 @@ namespace Obneza.Meal.ProductionV2
 
         public override EnumPrinterOperationStatus SendCommandToPrinter(byte[] byte_send, int length, ref int iWriteLen)
         {
-            iWriteLen = byte_send.Length;
-            if (this.Write(byte_send))
+            iWriteLen = length;
+            byte[] bytes = new byte[length];
+            Array.Copy(byte_send, bytes, length);
+            if (this.Write(bytes))
             {
                 return EnumPrinterOperationStatus.OPERATION_OK;
             }

@@ -2,9 +2,7 @@ using System;
 using System.Text;
 using System.Net.Sockets;
 using System.Threading;
-using Obneza.Meal.BLL;
 using System.Data;
-using Obneza.TalvoZoDAL.MealDAL;
 using System.Net;
 using Obneza.Common;
 namespace Obneza.Meal.ProductionV2

@@ -210,7 +210,7 @@ namespace Obneza.Meal.ProductionV2
             {
                 return EnumPrinterStatus.STATUS_OK;
             }
-            PrintErrorsLog.FunctionErrorslog("打印机错误：", printerInfo.DriverName + " PrinterIsReady 打印机任务未完成！时间为：" + Common.HsHotelEnvironment.GetServerDatetime().ToString());
+            PrintErrorsLog.FunctionErrorslog("打印机错误：", printerInfo.DriverName + " PrinterIsReady 打印机任务未完成！时间为：" + Common.TalvoZoEnvironment.GetServerDatetime().ToString());
             return EnumPrinterStatus.STATUS_ABNORMAL;
         }
 
@@ -253,7 +253,7 @@ namespace Obneza.Meal.ProductionV2
             }
             catch (Exception ex)
             {
-                PrintErrorsLog.FunctionErrorslog("打印机错误：", printerInfo.DriverName + " PrintJob 打印机任务未完成！" + ex.Message + "时间为：" + Common.HsHotelEnvironment.GetServerDatetime().ToString());
+                PrintErrorsLog.FunctionErrorslog("打印机错误：", printerInfo.DriverName + " PrintJob 打印机任务未完成！" + ex.Message + "时间为：" + Common.TalvoZoEnvironment.GetServerDatetime().ToString());
                 return EnumPrinterOperationStatus.OPERATION_ERROR;
             }
             return EnumPrinterOperationStatus.OPERATION_OK;
@@ -490,7 +490,7 @@ namespace Obneza.Meal.ProductionV2
             {
                 return EnumPrinterStatus.STATUS_PRINT_DONE;
             }
-            PrintErrorsLog.FunctionErrorslog("打印机错误：", printerInfo.DriverName + " CheckJob 打印机任务未完成！时间为：" + Common.HsHotelEnvironment.GetServerDatetime().ToString());
+            PrintErrorsLog.FunctionErrorslog("打印机错误：", printerInfo.DriverName + " CheckJob 打印机任务未完成！时间为：" + Common.TalvoZoEnvironment.GetServerDatetime().ToString());
             return EnumPrinterStatus.STATUS_PRINTING;
         }
 
@@ -515,7 +515,7 @@ namespace Obneza.Meal.ProductionV2
             }
             catch
             {
-                PrintErrorsLog.FunctionErrorslog("打印机错误：", printerInfo.DriverName + "获取打印任务列表失败！时间为：" + Common.HsHotelEnvironment.GetServerDatetime().ToString());
+                PrintErrorsLog.FunctionErrorslog("打印机错误：", printerInfo.DriverName + "获取打印任务列表失败！时间为：" + Common.TalvoZoEnvironment.GetServerDatetime().ToString());
                 return false;
             }
             return true;

@@ -211,7 +211,7 @@ namespace Obneza.Meal.ProductionV2
             // on each further poll until the thread is dead, and the method returns true in every
             // case.
             isPrintThreadRunning = false;
-            PrintErrorsLog.FunctionErrorslog("打印机：", printerInfo.PrinterName + "结束打印任务！时间为：" + HsHotelEnvironment.GetServerDatetime().ToString());
+            PrintErrorsLog.FunctionErrorslog("打印机：", printerInfo.PrinterName + "结束打印任务！时间为：" + TalvoZoEnvironment.GetServerDatetime().ToString());
             if (PrintTaskThread == null)
             {
                 return true;
@@ -757,7 +757,7 @@ namespace Obneza.Meal.ProductionV2
             }
             catch
             {
-                PrintErrorsLog.FunctionErrorslog("打印机错误：", printerInfo.PrinterName + "获取打印任务列表失败！时间为：" + HsHotelEnvironment.GetServerDatetime().ToString());
+                PrintErrorsLog.FunctionErrorslog("打印机错误：", printerInfo.PrinterName + "获取打印任务列表失败！时间为：" + TalvoZoEnvironment.GetServerDatetime().ToString());
                 mPrintJobStaus = 1;//任务不成功，则认为连接打印机失败
                 return false;
             }
@@ -1219,7 +1219,7 @@ namespace Obneza.Meal.ProductionV2
         {
             // Completion and handling share one server timestamp. The status text is filled in a
             // separate try, so a failure there does not stop the save.
-            RowCurrentPrintTask.CompletedTime = HsHotelEnvironment.GetServerDatetime();
+            RowCurrentPrintTask.CompletedTime = TalvoZoEnvironment.GetServerDatetime();
             RowCurrentPrintTask.IsCompleted = true;
             RowCurrentPrintTask.IsHandle = true;
             RowCurrentPrintTask.HandleTime = RowCurrentPrintTask.CompletedTime;
@@ -1281,7 +1281,7 @@ namespace Obneza.Meal.ProductionV2
                     // IsSend and SendTime are set after PrintAJob returns, whatever value it
                     // returned; only an exception skips them.
                     RowCurrentPrintTask.IsSend = true;
-                    RowCurrentPrintTask.SendTime = HsHotelEnvironment.GetServerDatetime();
+                    RowCurrentPrintTask.SendTime = TalvoZoEnvironment.GetServerDatetime();
                     RowCurrentPrintTask.JobIdentity = RowCurrentPrintTask.No.ToString();
                     // Relabels the top list item, which is this row, as printing.
                     SetLvItemPrinting();
@@ -1291,9 +1291,9 @@ namespace Obneza.Meal.ProductionV2
                     // On an exception the row is marked handled with an error, and the first 40
                     // characters of the exception text go into JobStatus.
                     RowCurrentPrintTask.JobStatus = "发送打印任务出错！" + msg.ToString().Substring(0, 40);
-                    PrintErrorsLog.FunctionErrorslog("发送打印任务出错：", msg.ToString() + "时间为：" + HsHotelEnvironment.GetServerDatetime().ToString());
+                    PrintErrorsLog.FunctionErrorslog("发送打印任务出错：", msg.ToString() + "时间为：" + TalvoZoEnvironment.GetServerDatetime().ToString());
                     RowCurrentPrintTask.IsHandle = true;
-                    RowCurrentPrintTask.HandleTime = HsHotelEnvironment.GetServerDatetime();
+                    RowCurrentPrintTask.HandleTime = TalvoZoEnvironment.GetServerDatetime();
                     RowCurrentPrintTask.IsHappenError = true;
                     flag = false;
                 }
@@ -1355,7 +1355,7 @@ namespace Obneza.Meal.ProductionV2
                         // does not hold back the rest.
                         RowCurrentPrintTask = DTPrintTask.Rows[mPrintRow - 1] as ProductionDataSet.PrintTaskRow;
                         RowCurrentPrintTask.IsHandle = true;
-                        RowCurrentPrintTask.HandleTime = HsHotelEnvironment.GetServerDatetime();
+                        RowCurrentPrintTask.HandleTime = TalvoZoEnvironment.GetServerDatetime();
                         RowCurrentPrintTask.IsHappenError = true;
                         RowCurrentPrintTask.PrinterStatus = GetPrinterStatusString(printerInfo.PrinterStatus);
                         RowCurrentPrintTask.JobStatus = "转移到" + printerInfo.SubstitutePrinter;
@@ -1372,7 +1372,7 @@ namespace Obneza.Meal.ProductionV2
                         RowNewPrintTask.OrderFormId = RowCurrentPrintTask.OrderFormId;
                         RowNewPrintTask.OrderFormType = RowCurrentPrintTask.OrderFormType;
                         RowNewPrintTask.FoodNames = RowCurrentPrintTask.FoodNames;
-                        RowNewPrintTask.BeginTime = HsHotelEnvironment.GetServerDatetime();
+                        RowNewPrintTask.BeginTime = TalvoZoEnvironment.GetServerDatetime();
                         RowNewPrintTask.ReceivedJobPrinter = RowCurrentPrintTask.ReceivedJobPrinter;
                         RowNewPrintTask.ExecuteJobPrinter = printerInfo.SubstitutePrinter;
                         if (!RowCurrentPrintTask.IsOldDiningTableIdNull())
@@ -1408,7 +1408,7 @@ namespace Obneza.Meal.ProductionV2
                     }
                     catch
                     {
-                        PrintErrorsLog.FunctionErrorslog("保存数据出错：", RowCurrentPrintTask.No.ToString() + "转移任务保存错误！时间为：" + HsHotelEnvironment.GetServerDatetime().ToString());
+                        PrintErrorsLog.FunctionErrorslog("保存数据出错：", RowCurrentPrintTask.No.ToString() + "转移任务保存错误！时间为：" + TalvoZoEnvironment.GetServerDatetime().ToString());
                     }
                     mPrintRow++;
                 }
@@ -1450,7 +1450,7 @@ namespace Obneza.Meal.ProductionV2
                         // from RowCurrentPrintTask, so both must point at the same row.
                         RowCurrentPrintTask = DTPrintTask.Rows[mPrintRow - 1] as ProductionDataSet.PrintTaskRow;
                         RowCurrentPrintTask.IsHandle = true;
-                        RowCurrentPrintTask.HandleTime = HsHotelEnvironment.GetServerDatetime();
+                        RowCurrentPrintTask.HandleTime = TalvoZoEnvironment.GetServerDatetime();
                         RowCurrentPrintTask.JobStatus = "取消打印";
                         RowCurrentPrintTask.PrinterStatus = GetPrinterStatusString(printerInfo.PrinterStatus);
                         orderfoodprint.UpdateAPrintTaskRow(RowCurrentPrintTask);
@@ -1463,7 +1463,7 @@ namespace Obneza.Meal.ProductionV2
                         RowNewPrintTask.OrderFormId = RowCurrentPrintTask.OrderFormId;
                         RowNewPrintTask.OrderFormType = RowCurrentPrintTask.OrderFormType;
                         RowNewPrintTask.FoodNames = RowCurrentPrintTask.FoodNames;
-                        RowNewPrintTask.BeginTime = HsHotelEnvironment.GetServerDatetime();
+                        RowNewPrintTask.BeginTime = TalvoZoEnvironment.GetServerDatetime();
                         RowNewPrintTask.ReceivedJobPrinter = RowCurrentPrintTask.ReceivedJobPrinter;
                         RowNewPrintTask.ExecuteJobPrinter = RowCurrentPrintTask.ExecuteJobPrinter;
                         if (!RowCurrentPrintTask.IsOldDiningTableIdNull())
@@ -1510,7 +1510,7 @@ namespace Obneza.Meal.ProductionV2
                     }
                     catch
                     {
-                        PrintErrorsLog.FunctionErrorslog("保存数据出错：", RowCurrentPrintTask.No.ToString() + "重新生成任务保存错误！时间为：" + HsHotelEnvironment.GetServerDatetime().ToString());
+                        PrintErrorsLog.FunctionErrorslog("保存数据出错：", RowCurrentPrintTask.No.ToString() + "重新生成任务保存错误！时间为：" + TalvoZoEnvironment.GetServerDatetime().ToString());
                     }
                     mWaitTime = printerInfo.BaseWaitTime;
                 }
@@ -1533,7 +1533,7 @@ namespace Obneza.Meal.ProductionV2
             }
             catch
             {
-                PrintErrorsLog.FunctionErrorslog("打印机错误：", printerInfo.PrinterName + "获取打印任务列表失败！时间为：" + HsHotelEnvironment.GetServerDatetime().ToString());
+                PrintErrorsLog.FunctionErrorslog("打印机错误：", printerInfo.PrinterName + "获取打印任务列表失败！时间为：" + TalvoZoEnvironment.GetServerDatetime().ToString());
             }
             if (jobs != null)
             {
@@ -1591,7 +1591,7 @@ namespace Obneza.Meal.ProductionV2
             mPrinterLogRow.PrinterIp = printerInfo.PrinterIP;
             mPrinterLogRow.previousPrinterStatus = GetPrinterStatusString(previousStatus);
             mPrinterLogRow.CurrentPrinterStatus = GetPrinterStatusString(newStatus);
-            mPrinterLogRow.LogTime = HsHotelEnvironment.GetServerDatetime();
+            mPrinterLogRow.LogTime = TalvoZoEnvironment.GetServerDatetime();
             mPrinterLogDT.AddPrinterLogRow(mPrinterLogRow);
             try
             {
@@ -1599,7 +1599,7 @@ namespace Obneza.Meal.ProductionV2
             }
             catch (Exception msg)
             {
-                PrintErrorsLog.FunctionErrorslog("保存打印机日志出错：", printerInfo.PrinterName + "由" + previousStatus + "变为" + newStatus + "错误原因：" + msg.ToString() + "时间为：" + HsHotelEnvironment.GetServerDatetime().ToString());
+                PrintErrorsLog.FunctionErrorslog("保存打印机日志出错：", printerInfo.PrinterName + "由" + previousStatus + "变为" + newStatus + "错误原因：" + msg.ToString() + "时间为：" + TalvoZoEnvironment.GetServerDatetime().ToString());
 
             }
         }
@@ -1718,14 +1718,14 @@ namespace Obneza.Meal.ProductionV2
                 catch (Exception msg)
                 {
 
-                    PrintErrorsLog.FunctionErrorslog("SendConsumBillJobs", msg.ToString() + "时间为：" + HsHotelEnvironment.GetServerDatetime().ToString());
+                    PrintErrorsLog.FunctionErrorslog("SendConsumBillJobs", msg.ToString() + "时间为：" + TalvoZoEnvironment.GetServerDatetime().ToString());
                     PPCBDR.CookPrint = true;       //加后厨打印状态标识
                     PPCBDR.IsCompleted = true;
                     PPCBDR.IsTransferred = true;
                     PPCBDR.ReceivedJobPrinter = "打印出错";
                 }
                 PPCBDR.CookPrint = true;           //加后厨打印状态标识
-                PPCBDR.TransferTime = HsHotelEnvironment.GetServerDatetime();
+                PPCBDR.TransferTime = TalvoZoEnvironment.GetServerDatetime();
                 PPCBDR.IsTransferred = true;
                 try
                 {
@@ -1733,7 +1733,7 @@ namespace Obneza.Meal.ProductionV2
                 }
                 catch (Exception msg)
                 {
-                    PrintErrorsLog.FunctionErrorslog("SendConsumBillJobs", msg.ToString() + "时间为：" + HsHotelEnvironment.GetServerDatetime().ToString());
+                    PrintErrorsLog.FunctionErrorslog("SendConsumBillJobs", msg.ToString() + "时间为：" + TalvoZoEnvironment.GetServerDatetime().ToString());
                 }
                 break;//只打印一个为打印单据
             }
@@ -1825,14 +1825,14 @@ namespace Obneza.Meal.ProductionV2
                 catch (Exception msg)
                 {
 
-                    PrintErrorsLog.FunctionErrorslog("SendAdviceNoteBillJobs", msg.ToString() + "时间为：" + HsHotelEnvironment.GetServerDatetime().ToString());
+                    PrintErrorsLog.FunctionErrorslog("SendAdviceNoteBillJobs", msg.ToString() + "时间为：" + TalvoZoEnvironment.GetServerDatetime().ToString());
                     PPCBDR.CookPrint = true;           //加后厨打印状态标识
                     PPCBDR.IsCompleted = true;
                     PPCBDR.IsTransferred = true;
                     PPCBDR.ReceivedJobPrinter = "打印出错";
                 }
                 PPCBDR.CookPrint = true;           //加后厨打印状态标识
-                PPCBDR.TransferTime = HsHotelEnvironment.GetServerDatetime();
+                PPCBDR.TransferTime = TalvoZoEnvironment.GetServerDatetime();
                 PPCBDR.IsTransferred = true;
                 break;//只打印一个为打印单据
             }
@@ -1842,7 +1842,7 @@ namespace Obneza.Meal.ProductionV2
             }
             catch (Exception msg)
             {
-                PrintErrorsLog.FunctionErrorslog("SendAdviceNoteBillJobs", msg.ToString() + "时间为：" + HsHotelEnvironment.GetServerDatetime().ToString());
+                PrintErrorsLog.FunctionErrorslog("SendAdviceNoteBillJobs", msg.ToString() + "时间为：" + TalvoZoEnvironment.GetServerDatetime().ToString());
             }
             mWaitTime = printerInfo.BaseWaitTime;
         }
@@ -1975,7 +1975,7 @@ namespace Obneza.Meal.ProductionV2
             {
                 if (RowCurrentPrintTask.IsSubmitDatetimeNull() == false)
                 {
-                    DateTime mTimeNow = HsHotelEnvironment.GetServerDatetime();
+                    DateTime mTimeNow = TalvoZoEnvironment.GetServerDatetime();
                     int mTimeGao = ExecDateDiff(RowCurrentPrintTask.SubmitDatetime, mTimeNow);
                     if (mTimeGao > MealEnvironment.SubmiteFoodPromptTime)
                     {
@@ -2235,11 +2235,11 @@ namespace Obneza.Meal.ProductionV2
                             // others get month, day, hour and minute.
                             if (row.ModelName.Contains("分单") == false)
                             {
-                                AddAPrintInfoRow(PrintInfoDT, row, mItemOrder, mAllUsedY, HsHotelEnvironment.GetServerDatetime().ToString("MM-dd HH:mm"));
+                                AddAPrintInfoRow(PrintInfoDT, row, mItemOrder, mAllUsedY, TalvoZoEnvironment.GetServerDatetime().ToString("MM-dd HH:mm"));
                             }
                             else
                             {
-                                AddAPrintInfoRow(PrintInfoDT, row, mItemOrder, mAllUsedY, HsHotelEnvironment.GetServerDatetime().ToString("yyyy-MM-dd HH:mm:ss"));
+                                AddAPrintInfoRow(PrintInfoDT, row, mItemOrder, mAllUsedY, TalvoZoEnvironment.GetServerDatetime().ToString("yyyy-MM-dd HH:mm:ss"));
                             }
                             break;
                         case "captainname":

@@ -1,16 +1,10 @@
 using System;
 using Obneza.Common;
 using System.Windows.Forms;
-using Obneza.WinUI;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Threading;
 using System.Drawing.Printing;
-using Obneza.TalvoZoDAL.MealDAL;
-using Obneza.Meal.BLL;
-using Obneza.Meal.BLL.NewProduction;
-using Obneza.Meal.Production;
-using System.ServiceProcess;
 using ZXing.Common;
 using ZXing;
 namespace Obneza.Meal.ProductionV2
@@ -245,9 +239,9 @@ namespace Obneza.Meal.ProductionV2
         /// </summary>
         private void GetPrinterTimeSetting()
         {
-            TalvoZoDAL.MealDAL.ProductionDataSet.PrinterTimeSettingDataTable dt = new OrderFoodsPrint().GetAllPrinterTimeSetting();
+            HsHotelDAL.MealDAL.ProductionDataSet.PrinterTimeSettingDataTable dt = new OrderFoodsPrint().GetAllPrinterTimeSetting();
             bool isExiested = false;
-            foreach (TalvoZoDAL.MealDAL.ProductionDataSet.PrinterTimeSettingRow row in dt)
+            foreach (HsHotelDAL.MealDAL.ProductionDataSet.PrinterTimeSettingRow row in dt)
             {
                 if (row.PrinterName == this.mPrinterName)
                 {
@@ -328,7 +322,7 @@ namespace Obneza.Meal.ProductionV2
         private bool CheckPrinterWorkModel()
         {
             Printers pt = new Printers();
-            TalvoZoDAL.MealDAL.ProductionDataSet.PrintersRow row;
+            HsHotelDAL.MealDAL.NewProductionDataSet.PrintersRow row;
             row = pt.GetAPrintrByPrinterName(PrinterName);
             if (row == null)
             {
@@ -665,8 +659,8 @@ namespace Obneza.Meal.ProductionV2
 
         public bool isJobPrinted;
         #endregion
-        private TalvoZoDAL.MealDAL.NewProductionDataSet.Meal_SaveModelDataTable mPrintInfoDT = new TalvoZoDAL.MealDAL.NewProductionDataSet.Meal_SaveModelDataTable();
-        public TalvoZoDAL.MealDAL.NewProductionDataSet.Meal_SaveModelDataTable PrintInfoDT
+        private HsHotelDAL.MealDAL.NewProductionDataSet.Meal_SaveModelDataTable mPrintInfoDT = new HsHotelDAL.MealDAL.NewProductionDataSet.Meal_SaveModelDataTable();
+        public HsHotelDAL.MealDAL.NewProductionDataSet.Meal_SaveModelDataTable PrintInfoDT
         {
             get { return mPrintInfoDT; }
             set { mPrintInfoDT = value; }

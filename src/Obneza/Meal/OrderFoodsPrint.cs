@@ -229,5 +229,74 @@ namespace Obneza.Meal
             foodPrinterAssigns.AcceptChanges();
         }
         #endregion
+
+        #region 打印任务的打印
+        /// <summary>
+        /// 这台打印机还没处理完的打印任务（转移来的任务按执行的打印机取），按生成的顺序
+        /// </summary>
+        public ProductionDataSet.PrintTaskDataTable GetPrintTaskByPrinterName(string printerName)
+        {
+            return SqlHelper.Fill(new ProductionDataSet.PrintTaskDataTable(), "SELECT * FROM \"PrintTask\" WHERE \"ExecuteJobPrinter\"=@p0"
+                + " AND (\"IsHandle\" IS NULL OR NOT \"IsHandle\") ORDER BY \"No\"", printerName);
+        }
+
+        /// <summary>
+        /// 打印任务的菜品，按分解时的顺序
+        /// </summary>
+        public ProductionDataSet.PrintFoodsListDataTable GetPrintFoodsListByPrintTaskId(Guid printTaskId)
+        {
+            return SqlHelper.Fill(new ProductionDataSet.PrintFoodsListDataTable(), "SELECT * FROM \"PrintFoodsList\" WHERE \"PrintTaskId\"=@p0 ORDER BY \"Id\"", printTaskId);
+        }
+
+        /// <summary>
+        /// 保存一个打印任务：新行插入（任务号由库生成），修改的行按任务号更新
+        /// </summary>
+        public void UpdateAPrintTaskRow(ProductionDataSet.PrintTaskRow row)
+        {
+            SqlHelper.InTransaction((conn, tran) => SqlHelper.SaveRow(conn, tran, row, "PrintTask", "No", "No"));
+            row.AcceptChanges();
+        }
+
+        public void UpdatePrintTask(ProductionDataSet.PrintTaskDataTable printTaskDT)
+        {
+            SqlHelper.InTransaction((conn, tran) =>
+            {
+                foreach (DataRow row in printTaskDT.Rows)
+                {
+                    SqlHelper.SaveRow(conn, tran, row, "PrintTask", "No", "No");
+                }
+            });
+            printTaskDT.AcceptChanges();
+        }
+
+        /// <summary>
+        /// 标记任务已发送（保存整行出错时用）
+        /// </summary>
+        public void TaskSetSended(Guid taskId)
+        {
+            SqlHelper.ExecuteNonQuery("UPDATE \"PrintTask\" SET \"IsSend\"=true, \"SendTime\"=LOCALTIMESTAMP WHERE \"TaskId\"=@p0"
+                + " AND (\"IsHandle\" IS NULL OR NOT \"IsHandle\")", taskId);
+        }
+
+        /// <summary>
+        /// 标记任务已打印完成（保存整行出错时用）
+        /// </summary>
+        public void TaskSetComplete(Guid taskId, bool isHappenError, string printerStatus)
+        {
+            SqlHelper.ExecuteNonQuery("UPDATE \"PrintTask\" SET \"IsCompleted\"=true, \"CompletedTime\"=LOCALTIMESTAMP, \"IsHandle\"=true, \"HandleTime\"=LOCALTIMESTAMP,"
+                + " \"IsHappenError\"=@p1, \"PrinterStatus\"=@p2 WHERE \"TaskId\"=@p0 AND (\"IsHandle\" IS NULL OR NOT \"IsHandle\")", taskId, isHappenError, printerStatus);
+        }
+
+        public void UpdatePrinterLog(ProductionDataSet.PrinterLogRow row)
+        {
+            SqlHelper.InTransaction((conn, tran) => SqlHelper.SaveRow(conn, tran, row, "PrinterLog", "id", "id"));
+            row.AcceptChanges();
+        }
+
+        public ProductionDataSet.PrinterTimeSettingDataTable GetAllPrinterTimeSetting()
+        {
+            return SqlHelper.Fill(new ProductionDataSet.PrinterTimeSettingDataTable(), "SELECT * FROM \"PrinterTimeSetting\"");
+        }
+        #endregion
     }
 }

@@ -376,7 +376,8 @@ namespace Obneza.HsHotelDAL.MealDAL
         #region AdviceNotePrintList 通知单打印请求
         public class AdviceNotePrintListDataTable : TypedTable<AdviceNotePrintListRow>
         {
-            public AdviceNotePrintListDataTable() : base("AdviceNotePrintList", "Id:g,BillStyle,ReceivedJobPrinter,CookPrint:b,IsCompleted:b,IsTransferred:b,TransferTime:t")
+            public AdviceNotePrintListDataTable() : base("AdviceNotePrintList", "Id:g,BillStyle,ReceivedJobPrinter,CookPrint:b,IsCompleted:b,IsTransferred:b,TransferTime:t,"
+                + "DiningTableNo,DiningTableName,AdviceNote")
             {
             }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new AdviceNotePrintListRow(builder); }
@@ -392,6 +393,9 @@ namespace Obneza.HsHotelDAL.MealDAL
             public bool IsCompleted { get { return Get<bool>("IsCompleted"); } set { this["IsCompleted"] = value; } }
             public bool IsTransferred { get { return Get<bool>("IsTransferred"); } set { this["IsTransferred"] = value; } }
             public DateTime TransferTime { get { return Get<DateTime>("TransferTime"); } set { this["TransferTime"] = value; } }
+            public string DiningTableNo { get { return Get<string>("DiningTableNo"); } set { this["DiningTableNo"] = value; } }
+            public string DiningTableName { get { return Get<string>("DiningTableName"); } set { this["DiningTableName"] = value; } }
+            public string AdviceNote { get { return Get<string>("AdviceNote"); } set { this["AdviceNote"] = value; } }
         }
         #endregion
 
