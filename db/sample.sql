@@ -51,7 +51,7 @@ INSERT INTO "Foods" ("Id", "FoodNo", "FoodName", "FoodTypeId", "Price", "Specifi
 
 -- 一台本机的网络打印机（stubs/printer 代替），打印全部区域全部品类的厨房分单
 INSERT INTO "Printers" ("Id", "PrinterName", "PrinterIOType", "BrandAndType", "driverName", "portName", "portRate", "NETIP", "PrinterStatus", "ChangePrinterName", "IsPrinterGroup", "PrintTimeout") VALUES
-    ('90000000-0000-0000-0000-000000000001', '热菜打印机', 'NET', '佳博80系列', '', '', '', '127.0.0.1', 1, '', false, 60);
+    ('90000000-0000-0000-0000-000000000001', '热菜打印机', 'NET', '佳博80系列', '', '', '', '127.0.0.1', 1, '备份打印机', false, 60);
 
 INSERT INTO "Production_FoodPrinterSettings" ("Id", "PrinterId", "BillStyle") VALUES
     ('91000000-0000-0000-0000-000000000001', '90000000-0000-0000-0000-000000000001', 'KitchenFoodProduction80');
@@ -70,3 +70,77 @@ SELECT md5(k.name || p.paper)::uuid, k.name || p.paper, k.title || p.label, k.ti
 FROM (VALUES ('BarSwipeFood', '前台划菜单'), ('KitchenSwipeFood', '厨房划菜单'), ('KitchenFoodProduction', '厨房分单'),
              ('BackupForm', '备份单'), ('OtherForm', '其它单')) AS k(name, title)
 CROSS JOIN (VALUES ('58', '58'), ('76', '76'), ('80', '80'), ('40X20', '标签')) AS p(paper, label);
+
+-- 包房（牡丹厅）的单据分别由其余各型号的打印机打印：每种网络打印机一台（stubs/printer 代替），
+-- 一台驱动打印的打印机（CUPS 中名为 KitchenPS 的队列）。热菜打印机故障 60 秒后任务转到备份打印机。
+INSERT INTO "Printers" ("Id", "PrinterName", "PrinterIOType", "BrandAndType", "driverName", "portName", "portRate", "NETIP", "PrinterStatus", "ChangePrinterName", "IsPrinterGroup", "PrintTimeout") VALUES
+    ('90000000-0000-0000-0000-000000000002', '传菜打印机', 'NET', '佳博58系列', '', '', '', '127.0.0.2', 1, '', false, 60),
+    ('90000000-0000-0000-0000-000000000003', '吧台打印机', 'NET', '莹浦通80系列', '', '', '', '127.0.0.3', 1, '', false, 60),
+    ('90000000-0000-0000-0000-000000000004', '包房打印机', 'NET', '北洋u80系列', '', '', '', '127.0.0.4', 1, '', false, 60),
+    ('90000000-0000-0000-0000-000000000005', '备份打印机', 'NET', '芯烨80系列', '', '', '', '127.0.0.5', 1, '', false, 60),
+    ('90000000-0000-0000-0000-000000000006', '办公室打印机', 'DRV', '', 'KitchenPS', '', '', '', 1, '', false, 60);
+
+INSERT INTO "Production_FoodPrinterSettings" ("Id", "PrinterId", "BillStyle") VALUES
+    ('91000000-0000-0000-0000-000000000002', '90000000-0000-0000-0000-000000000002', 'KitchenSwipeFood58'),
+    ('91000000-0000-0000-0000-000000000003', '90000000-0000-0000-0000-000000000003', 'BarSwipeFood80'),
+    ('91000000-0000-0000-0000-000000000004', '90000000-0000-0000-0000-000000000004', 'KitchenFoodProduction80'),
+    ('91000000-0000-0000-0000-000000000005', '90000000-0000-0000-0000-000000000005', 'BackupForm80'),
+    ('91000000-0000-0000-0000-000000000006', '90000000-0000-0000-0000-000000000006', 'OtherForm80');
+INSERT INTO "Production_FoodPrinterSettings_DiningAreas" ("Id", "PrinterId", "DiningAreaId") VALUES
+    ('92000000-0000-0000-0000-000000000002', '90000000-0000-0000-0000-000000000002', 'a0000000-0000-0000-0000-000000000002'),
+    ('92000000-0000-0000-0000-000000000003', '90000000-0000-0000-0000-000000000003', 'a0000000-0000-0000-0000-000000000002'),
+    ('92000000-0000-0000-0000-000000000005', '90000000-0000-0000-0000-000000000005', 'a0000000-0000-0000-0000-000000000002'),
+    ('92000000-0000-0000-0000-000000000006', '90000000-0000-0000-0000-000000000006', 'a0000000-0000-0000-0000-000000000002');
+INSERT INTO "Production_FoodPrinterSettings_DiningTables" ("Id", "PrinterId", "DiningTableId") VALUES
+    ('94000000-0000-0000-0000-000000000004', '90000000-0000-0000-0000-000000000004', 'b0000000-0000-0000-0000-000000000003');
+INSERT INTO "Production_FoodPrinterSettings_FoodTypes" ("Id", "PrinterId", "FoodTypeId")
+SELECT ('9300000' || n || '-0000-0000-0000-000000000000')::uuid, ('90000000-0000-0000-0000-00000000000' || n)::uuid, '00000000-0000-0000-0000-000000000000'
+FROM generate_series(2, 6) AS n;
+
+-- 打印模板：每种厨房单据一份（同一格式，宽 200，58 纸也放得下），消费单与通知单 80、58 各一份。
+-- 项目名即打印时填写的内容：captainname 单据标题、serialno 流水号、datatime 时间、foodname 菜名、quatity 数量、
+-- beizhu 备注、tiaoma 餐台号.菜品编号、printername 打印机、operatorname 点菜员、tableno/t_tablename 餐台、
+-- t_head 酒店名称、c_amount 金额；其余项打印模板上的文字。明细与合计的行号、纵坐标从该区域开始算。
+INSERT INTO "Meal_SaveModel" ("ModelName", "ModelKind", "AreaType", "ItemOrde", "ItemName", "ItemText", "ItemX", "ItemY", "ItemWidth", "ItemHeight",
+    "ItemFontSize", "ItemBlod", "ItemAlignment", "IsLine")
+SELECT m.name, m.kind, i.* FROM (
+    SELECT "BillName", 'CookBill' FROM "Production_FoodPrintOrderFormSettings"
+) AS m(name, kind) CROSS JOIN (VALUES
+    ('Header', 1, 'captainname', '', 0, 0, 200, 36, -16, '700', '2', false),
+    ('Header', 2, 'serialno', '', 0, 36, 100, 20, -9, '400', '0', false),
+    ('Header', 2, 'datatime', '', 100, 36, 100, 20, -9, '400', '0', false),
+    ('Header', 3, 'line', '--------------------------------', 0, 58, 200, 4, -9, '400', '0', true),
+    ('Detail', 1, 'foodname', '', 0, 0, 140, 32, -14, '700', '0', false),
+    ('Detail', 1, 'quatity', '', 140, 0, 60, 32, -14, '400', '0', false),
+    ('Detail', 2, 'beizhu', '', 0, 32, 200, 22, -10, '400', '0', false),
+    ('Detail', 3, 'tiaoma', '', 0, 54, 200, 24, -9, '400', '0', false),
+    ('Summary', 1, 'line', '--------------------------------', 0, 0, 200, 4, -9, '400', '0', true),
+    ('Summary', 2, 'printername', '', 0, 6, 100, 20, -9, '400', '0', false),
+    ('Summary', 2, 'operatorname', '', 100, 6, 100, 20, -9, '400', '0', false)
+) AS i(area, orde, item, text, x, y, w, h, size, blod, align, line)
+UNION ALL
+SELECT m.name, 'ConsumeBill', i.* FROM (VALUES ('消费单80'), ('消费单58')) AS m(name) CROSS JOIN (VALUES
+    ('Header', 1, 't_head', '', 0, 0, 200, 36, -16, '700', '2', false),
+    ('Header', 2, 'title', '消费单', 0, 36, 200, 32, -14, '400', '2', false),
+    ('Header', 3, 'tableno', '', 0, 68, 60, 20, -9, '400', '0', false),
+    ('Header', 3, 't_tablename', '', 60, 68, 140, 20, -9, '400', '0', false),
+    ('Header', 4, 'datatime', '', 0, 88, 200, 20, -9, '400', '0', false),
+    ('Header', 5, 'line', '--------------------------------', 0, 110, 200, 4, -9, '400', '0', true),
+    ('Detail', 1, 'foodname', '', 0, 0, 100, 20, -9, '400', '0', false),
+    ('Detail', 1, 'quatity', '', 100, 0, 50, 20, -9, '400', '0', false),
+    ('Detail', 1, 'price', '', 150, 0, 50, 20, -9, '400', '1', false),
+    ('Summary', 1, 'line', '--------------------------------', 0, 0, 200, 4, -9, '400', '0', true),
+    ('Summary', 2, 'heji', '合计：', 0, 6, 100, 22, -10, '700', '0', false),
+    ('Summary', 2, 'c_amount', '', 150, 6, 50, 22, -10, '700', '1', false)
+) AS i(area, orde, item, text, x, y, w, h, size, blod, align, line)
+UNION ALL
+SELECT m.name, 'AdviceNoteBill', i.* FROM (VALUES ('80通知单'), ('58通知单')) AS m(name) CROSS JOIN (VALUES
+    ('Header', 1, 't_head', '', 0, 0, 200, 36, -16, '700', '2', false),
+    ('Header', 2, 'title', '通知单', 0, 36, 200, 32, -14, '400', '2', false),
+    ('Header', 3, 'tableno', '', 0, 68, 60, 20, -9, '400', '0', false),
+    ('Header', 3, 't_tablename', '', 60, 68, 140, 20, -9, '400', '0', false),
+    ('Header', 4, 'datatime', '', 0, 88, 200, 20, -9, '400', '0', false),
+    ('Header', 5, 'line', '--------------------------------', 0, 110, 200, 4, -9, '400', '0', true),
+    ('Detail', 1, 'beizhu', '', 0, 0, 200, 32, -14, '400', '0', false),
+    ('Summary', 1, 'line', '--------------------------------', 0, 0, 200, 4, -9, '400', '0', true)
+) AS i(area, orde, item, text, x, y, w, h, size, blod, align, line);

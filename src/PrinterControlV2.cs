@@ -347,7 +347,8 @@ namespace Obneza.Meal.ProductionV2
                         // and mPrintRow advances. After the last row the batch is cleared and
                         // mPrintRow set to 0, so the increment leaves it at 1: with 3 rows it goes
                         // 1, 2, 3, 0, 1. A false result leaves mPrintRow unchanged, so the same
-                        // position is printed on the next pass.
+                        // position is printed on the next pass, unless the row was closed as an
+                        // error (its slip could not be built): then the batch is fetched again.
                         if (PrintKitchenTask())
                         {
                             CompletePrintingTask();
@@ -361,6 +362,12 @@ namespace Obneza.Meal.ProductionV2
                                 mWaitTime = printerInfo.BaseWaitTime;
                             }
                             mPrintRow++;
+                        }
+                        else if (!RowCurrentPrintTask.IsIsHandleNull() && RowCurrentPrintTask.IsHandle)
+                        {//无法生成打印信息的任务已记为出错，不再重打
+                            DeleteAListViewItem();
+                            DTPrintTask = null;
+                            mPrintRow = 0;
                         }
                     }
                     else
@@ -953,16 +960,16 @@ namespace Obneza.Meal.ProductionV2
                         // Unknown causes show the same text as Reprint.
                         switch (item.PrintCause)
                         {
-                            case "OrderFood":
+                            case "Place":
                                 temp.SubItems.Add("点菜");
                                 break;
-                            case "HurryFood":
+                            case "HurryFoodUp":
                                 temp.SubItems.Add("催菜");
                                 break;
-                            case "ReturnFood":
+                            case "Return":
                                 temp.SubItems.Add("退菜");
                                 break;
-                            case "ChangedTable":
+                            case "Change":
                                 temp.SubItems.Add("转台");
                                 break;
                             case "Reprint":
@@ -971,7 +978,7 @@ namespace Obneza.Meal.ProductionV2
                             case "RedirectPrint":
                                 temp.SubItems.Add("打印到其它打印机");
                                 break;
-                            case "ServingFood":
+                            case "Serving":
                                 temp.SubItems.Add("启菜");
                                 break;
                             default:
@@ -1402,6 +1409,10 @@ namespace Obneza.Meal.ProductionV2
                         {
                             RowNewPrintTask.AddTitleString = RowCurrentPrintTask.AddTitleString;
                         }
+                        if (!RowCurrentPrintTask.IsAddCommentStringNull())
+                        {
+                            RowNewPrintTask.AddCommentString = RowCurrentPrintTask.AddCommentString;
+                        }
                         DasetTemp.AddPrintTaskRow(RowNewPrintTask);
                         orderfoodprint.UpdateAPrintTaskRow(RowNewPrintTask);
                         DeleteAListViewItem();
@@ -1713,7 +1724,10 @@ namespace Obneza.Meal.ProductionV2
                     printerInfo.TaskNo = 0;
                     printerInfo.PrintFoodQty = 1;
                     printerInfo.PrintInfoDT = ConsumPrintdtpm;
-                    printerInfo.PrintAJob();
+                    if (!printerInfo.PrintAJob())
+                    {
+                        throw new Exception("打印失败！");
+                    }
                 }
                 catch (Exception msg)
                 {
@@ -1819,7 +1833,10 @@ namespace Obneza.Meal.ProductionV2
                         printerInfo.TaskNo = 0;
                         printerInfo.PrintFoodQty = 1;
                         printerInfo.PrintInfoDT = ConsumPrintdtpm;
-                        printerInfo.PrintAJob();
+                        if (!printerInfo.PrintAJob())
+                        {
+                            throw new Exception("打印失败！");
+                        }
                     }
                 }
                 catch (Exception msg)
@@ -2019,9 +2036,9 @@ namespace Obneza.Meal.ProductionV2
             // The cause mark comes first and AddTitleString goes on a new line under it. The title
             // row sits at mAllUsedY, so with a notice present it starts at 80 and the header
             // template is pushed down by 160 in total.
-            sTitleFlag = RowCurrentPrintTask.PrintCause == "HurryFood" ? "催"
-                : RowCurrentPrintTask.PrintCause == "ServingFood" ? "启"
-                : RowCurrentPrintTask.PrintCause == "ReturnFood" ? "退"
+            sTitleFlag = RowCurrentPrintTask.PrintCause == "HurryFoodUp" ? "催"
+                : RowCurrentPrintTask.PrintCause == "Serving" ? "启"
+                : RowCurrentPrintTask.PrintCause == "Return" ? "退"
                 : RowCurrentPrintTask.PrintCause == "TakeAwayPlat" ? "外卖"
                 : string.Empty;
             if (!RowCurrentPrintTask.IsAddTitleStringNull() && RowCurrentPrintTask.AddTitleString != string.Empty)
