@@ -4,15 +4,8 @@ using System.Windows.Forms;
 using System.Linq;
 using DevExpress.XtraEditors;
 using Obneza.HsHotelDAL.MealDAL;
-using Obneza.Meal.MealBLL;
-using Obneza.Meal.HotelBLL;
-using Obneza.Meal.MealBusiness;
-using Obneza.Meal.BaseBusinessV2;
 using Obneza.Common;
-using Obneza.CommonBLL;
 using Obneza.CommonBase;
-using Obneza.EmpowermentBLL;
-using Obneza.Register.BLL;
 using Obneza.HsHotelDAL.MealDAL.NewProductionDataSetTableAdapters;
 
 namespace Obneza.Meal.ProductionV2

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Obneza.HsHotelDAL.MealDAL.ProductionDataSetTableAdapters;
-using Obneza.RegisterModule;
 
 namespace Obneza.Meal.ProductionV2
 {
@@ -57,7 +56,6 @@ namespace Obneza.Meal.ProductionV2
             frmset.Bbindingsource = this.foodPrinterAssignDataTableBindingSource;
             frmset.Frmprinters = this;
             frmset.ShowDialog();
-            this.foodprinterassigndatatalbe = frmset.foodprinterassigndatatable;
 
         }
 
@@ -69,7 +67,6 @@ namespace Obneza.Meal.ProductionV2
             frmfoodset.Bbindingsource = this.foodPrinterAssignDataTableBindingSource;
             frmfoodset.Frmprinters = this;
             frmfoodset.ShowDialog();
-            this.foodprinterassigndatatalbe = frmfoodset.foodprinterassigndatatable;
         }
 
         private void frmPrinters_Load(object sender, EventArgs e)
@@ -655,7 +652,6 @@ namespace Obneza.Meal.ProductionV2
         private void userTxtFoodType_ValueChanged(object sender, EventArgs e)
         {
             GetFoodType(userTxtFoodType);
-            mstringFoodTypeName = userTxtFoodType.Text;
             if (mFoodTypeId == Guid.Empty)
             {
                 QfoodsbindingSource.Filter = "";
@@ -669,6 +665,7 @@ namespace Obneza.Meal.ProductionV2
                 userTxtFoods.EditValue = Guid.Empty;
                 mFoodsId = Guid.Empty;
             }
+            mstringFoodTypeName = userTxtFoodType.Text;
         }
 
         /// <summary>

@@ -598,6 +598,7 @@ namespace Obneza.Meal.ProductionV2
             this.txtListdiningArea.Properties.View = this.gridView2;
             this.txtListdiningArea.Size = new System.Drawing.Size(146, 24);
             this.txtListdiningArea.TabIndex = 33;
+            this.txtListdiningArea.EditValueChanged += new System.EventHandler(this.txtListdiningArea_ValueChanged);
             // 
             // diningAreasbindingSource
             // 

@@ -6,7 +6,6 @@ using Obneza.HsHotelDAL.MealDAL;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using Obneza.CommonBase;
 using DevExpress.XtraGrid.Views.Grid;
-using Obneza.Meal.Code;
 
 namespace Obneza.Meal.ProductionV2
 {
@@ -786,10 +785,10 @@ namespace Obneza.Meal.ProductionV2
             {
                 btnTableSubAll.PerformClick();
                 this.txtListdiningArea.EditValue = Guid.Empty;
-                this.GBoxDiningTables.Enabled = false;
+                foreach (Control control in this.GBoxDiningTables.Controls) control.Enabled = control == this.cbAllDiningTable;
             }
             else
-                this.GBoxDiningTables.Enabled = true;
+                foreach (Control control in this.GBoxDiningTables.Controls) control.Enabled = true;
 
         }
     }

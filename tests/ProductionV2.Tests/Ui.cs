@@ -72,7 +72,8 @@ namespace ProductionV2.Tests
                 if (form != null)
                 {
                     mTimer.Tick -= tick;
-                    steps(form);
+                    // outside the tick: Mono fires no tick while one runs, so a dialog these steps open would get none
+                    form.BeginInvoke((MethodInvoker)(() => steps(form)));
                 }
             };
             mTimer.Tick += tick;
