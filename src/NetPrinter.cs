@@ -47,9 +47,9 @@ namespace Obneza.Meal.ProductionV2
         /// </summary>
         public override EnumPrinterOperationStatus OpenPrintPort()
         {
-            IPAddress remoteIP = IPAddress.Parse(printerInfo.PrinterIP);
             try
             {
+                IPAddress remoteIP = IPAddress.Parse(printerInfo.PrinterIP);
 
                 IPEndPoint remoteEndPoint = new IPEndPoint(remoteIP, printerInfo.printerPort);
 
