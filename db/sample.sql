@@ -100,47 +100,47 @@ FROM generate_series(2, 6) AS n;
 -- 打印模板：每种厨房单据一份（同一格式，宽 200，58 纸也放得下），消费单与通知单 80、58 各一份。
 -- 项目名即打印时填写的内容：captainname 单据标题、serialno 流水号、datatime 时间、foodname 菜名、quatity 数量、
 -- beizhu 备注、tiaoma 餐台号.菜品编号、printername 打印机、operatorname 点菜员、tableno/t_tablename 餐台、
--- t_head 酒店名称、c_amount 金额；其余项打印模板上的文字。明细与合计的行号、纵坐标从该区域开始算。
+-- t_head 酒店名称、c_amount 金额；其余项打印模板上的文字（填写的项上的文字只供单据格式的预览）。明细与合计的行号、纵坐标从该区域开始算。
 INSERT INTO "Meal_SaveModel" ("ModelName", "ModelKind", "AreaType", "ItemOrde", "ItemName", "ItemText", "ItemX", "ItemY", "ItemWidth", "ItemHeight",
     "ItemFontSize", "ItemBlod", "ItemAlignment", "IsLine")
 SELECT m.name, m.kind, i.* FROM (
     SELECT "BillName", 'CookBill' FROM "Production_FoodPrintOrderFormSettings"
 ) AS m(name, kind) CROSS JOIN (VALUES
     ('Header', 1, 'captainname', '', 0, 0, 200, 36, -16, '700', '2', false),
-    ('Header', 2, 'serialno', '', 0, 36, 100, 20, -9, '400', '0', false),
-    ('Header', 2, 'datatime', '', 100, 36, 100, 20, -9, '400', '0', false),
+    ('Header', 2, 'serialno', '流水:S001', 0, 36, 100, 20, -9, '400', '0', false),
+    ('Header', 2, 'datatime', '12-18 12:00', 100, 36, 100, 20, -9, '400', '0', false),
     ('Header', 3, 'line', '--------------------------------', 0, 58, 200, 4, -9, '400', '0', true),
-    ('Detail', 1, 'foodname', '', 0, 0, 140, 32, -14, '700', '0', false),
-    ('Detail', 1, 'quatity', '', 140, 0, 60, 32, -14, '400', '0', false),
-    ('Detail', 2, 'beizhu', '', 0, 32, 200, 22, -10, '400', '0', false),
-    ('Detail', 3, 'tiaoma', '', 0, 54, 200, 24, -9, '400', '0', false),
+    ('Detail', 1, 'foodname', '宫保鸡丁', 0, 0, 140, 32, -14, '700', '0', false),
+    ('Detail', 1, 'quatity', '1份', 140, 0, 60, 32, -14, '400', '0', false),
+    ('Detail', 2, 'beizhu', '不要辣', 0, 32, 200, 22, -10, '400', '0', false),
+    ('Detail', 3, 'tiaoma', '*A01.0101*', 0, 54, 200, 24, -9, '400', '0', false),
     ('Summary', 1, 'line', '--------------------------------', 0, 0, 200, 4, -9, '400', '0', true),
-    ('Summary', 2, 'printername', '', 0, 6, 100, 20, -9, '400', '0', false),
-    ('Summary', 2, 'operatorname', '', 100, 6, 100, 20, -9, '400', '0', false)
+    ('Summary', 2, 'printername', '☆-热菜打印机', 0, 6, 100, 20, -9, '400', '0', false),
+    ('Summary', 2, 'operatorname', '张服务', 100, 6, 100, 20, -9, '400', '0', false)
 ) AS i(area, orde, item, text, x, y, w, h, size, blod, align, line)
 UNION ALL
 SELECT m.name, 'ConsumeBill', i.* FROM (VALUES ('消费单80'), ('消费单58')) AS m(name) CROSS JOIN (VALUES
     ('Header', 1, 't_head', '', 0, 0, 200, 36, -16, '700', '2', false),
     ('Header', 2, 'title', '消费单', 0, 36, 200, 32, -14, '400', '2', false),
-    ('Header', 3, 'tableno', '', 0, 68, 60, 20, -9, '400', '0', false),
-    ('Header', 3, 't_tablename', '', 60, 68, 140, 20, -9, '400', '0', false),
-    ('Header', 4, 'datatime', '', 0, 88, 200, 20, -9, '400', '0', false),
+    ('Header', 3, 'tableno', 'A01', 0, 68, 60, 20, -9, '400', '0', false),
+    ('Header', 3, 't_tablename', '大厅1号', 60, 68, 140, 20, -9, '400', '0', false),
+    ('Header', 4, 'datatime', '12-18 12:00', 0, 88, 200, 20, -9, '400', '0', false),
     ('Header', 5, 'line', '--------------------------------', 0, 110, 200, 4, -9, '400', '0', true),
-    ('Detail', 1, 'foodname', '', 0, 0, 100, 20, -9, '400', '0', false),
-    ('Detail', 1, 'quatity', '', 100, 0, 50, 20, -9, '400', '0', false),
-    ('Detail', 1, 'price', '', 150, 0, 50, 20, -9, '400', '1', false),
+    ('Detail', 1, 'foodname', '宫保鸡丁', 0, 0, 100, 20, -9, '400', '0', false),
+    ('Detail', 1, 'quatity', '1份', 100, 0, 50, 20, -9, '400', '0', false),
+    ('Detail', 1, 'price', '38', 150, 0, 50, 20, -9, '400', '1', false),
     ('Summary', 1, 'line', '--------------------------------', 0, 0, 200, 4, -9, '400', '0', true),
     ('Summary', 2, 'heji', '合计：', 0, 6, 100, 22, -10, '700', '0', false),
-    ('Summary', 2, 'c_amount', '', 150, 6, 50, 22, -10, '700', '1', false)
+    ('Summary', 2, 'c_amount', '38', 150, 6, 50, 22, -10, '700', '1', false)
 ) AS i(area, orde, item, text, x, y, w, h, size, blod, align, line)
 UNION ALL
 SELECT m.name, 'AdviceNoteBill', i.* FROM (VALUES ('80通知单'), ('58通知单')) AS m(name) CROSS JOIN (VALUES
     ('Header', 1, 't_head', '', 0, 0, 200, 36, -16, '700', '2', false),
     ('Header', 2, 'title', '通知单', 0, 36, 200, 32, -14, '400', '2', false),
-    ('Header', 3, 'tableno', '', 0, 68, 60, 20, -9, '400', '0', false),
-    ('Header', 3, 't_tablename', '', 60, 68, 140, 20, -9, '400', '0', false),
-    ('Header', 4, 'datatime', '', 0, 88, 200, 20, -9, '400', '0', false),
+    ('Header', 3, 'tableno', 'A01', 0, 68, 60, 20, -9, '400', '0', false),
+    ('Header', 3, 't_tablename', '大厅1号', 60, 68, 140, 20, -9, '400', '0', false),
+    ('Header', 4, 'datatime', '12-18 12:00', 0, 88, 200, 20, -9, '400', '0', false),
     ('Header', 5, 'line', '--------------------------------', 0, 110, 200, 4, -9, '400', '0', true),
-    ('Detail', 1, 'beizhu', '', 0, 0, 200, 32, -14, '400', '0', false),
+    ('Detail', 1, 'beizhu', '客人已到齐，请起菜', 0, 0, 200, 32, -14, '400', '0', false),
     ('Summary', 1, 'line', '--------------------------------', 0, 0, 200, 4, -9, '400', '0', true)
 ) AS i(area, orde, item, text, x, y, w, h, size, blod, align, line);
