@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
+using Obneza.Common;
 using Obneza.HsHotelDAL.MealDAL;
 using Obneza.HsHotelDAL.MealDAL.NewProductionDataSetTableAdapters;
 
@@ -56,7 +57,7 @@ namespace Obneza.Meal
 
         #region 绘制模板
         /// <summary>
-        /// 表头不动，明细排在表头下，汇总排在明细下；线画到最宽的项
+        /// 表头不动，明细排在表头下，汇总排在明细下；线画到最宽的项；t_head 为酒店名称
         /// </summary>
         private void PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -87,7 +88,8 @@ namespace Obneza.Meal
                 StringFormat sFormat = new StringFormat();
                 sFormat.Alignment = sRow.ItemAlignment == "2" ? StringAlignment.Center : sRow.ItemAlignment == "1" ? StringAlignment.Far : StringAlignment.Near;
                 Font sFont = new Font(new FontFamily(sRow.ItemFont), (float)Math.Abs(sRow.ItemFontSize));
-                e.Graphics.DrawString(sRow.ItemText, sFont, Brushes.Black, new RectangleF((float)sRow.ItemX, y, (float)sRow.ItemWidth, (float)sRow.ItemHeight), sFormat);
+                string sText = sRow.ItemName == "t_head" ? TalvoZoEnvironment.HotelBaseInfo.HotelName : sRow.ItemText;
+                e.Graphics.DrawString(sText, sFont, Brushes.Black, new RectangleF((float)sRow.ItemX, y, (float)sRow.ItemWidth, (float)sRow.ItemHeight), sFormat);
             }
         }
         #endregion
