@@ -3,12 +3,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Obneza.HsHotelDAL.MealDAL;
 using Obneza.HsHotelDAL.MealDAL.NewProductionDataSetTableAdapters;
-using Obneza.HsHotelDAL.CommonDAL;
 using Obneza.CommonBase;
-using Obneza.CommonBLL;
-using Obneza.HsHotelDAL.MealDAL.AreasManageDataSetTableAdapters;
 using System.Collections.Generic;
-using RegisterModule;
 using dsFood = Obneza.HsHotelDAL.MealDAL.FoodDataSet;
 using dsAreas = Obneza.HsHotelDAL.MealDAL.AreasManageDataSet;
 using dsMeal = Obneza.HsHotelDAL.MealDAL.NewProductionDataSet;
@@ -457,6 +453,7 @@ namespace Obneza.Meal.ProductionV2
                         }
                     }
                     SetCheckedListView4FoodType(lvKitchenFoodTypes, mlistFoodTypeId);
+                    lvKitchenFoodTypes_ItemChecked(lvKitchenFoodTypes, null);//加入已勾选的项时 Mono 不触发 ItemChecked，由此同步“全部”
                     if (mRowPrinter.FoodPrinterSettings_FoodsDT.Rows.Count > 0)
                     {
                         cbKitchenSpecialFoods.Checked = true;
@@ -481,6 +478,7 @@ namespace Obneza.Meal.ProductionV2
                         }
                     }
                     SetCheckedListView4AreaTables(lvKitchenTables, mlistDiningAreaId);
+                    lvKitchenTables_ItemChecked(lvKitchenTables, null);
                     if (mRowPrinter.FoodPrinterSettings_DiningTablesDT.Rows.Count > 0)
                     {
                         cbKitchenSpecialTables.Checked = true;
