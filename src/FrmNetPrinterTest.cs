@@ -185,7 +185,7 @@ namespace Obneza.Meal.ProductionV2
                 // Re-enters this method on the UI thread through Invoke, so both the ping and the
                 // text box update run there while the worker waits for the call to return.
                 DisPleyPingResult d = new DisPleyPingResult(SetDisPleyPingResult);
-                this.Invoke(d, new object[] { Ip });
+                richtxtShow.Invoke(d, new object[] { Ip });
             }
             else//RichTextBox中输出Ping返回的信息
             {

@@ -146,7 +146,6 @@ namespace Obneza.Meal.ProductionV2
             this.btnNewPrinterGroup.Size = new System.Drawing.Size(101, 27);
             this.btnNewPrinterGroup.TabIndex = 0;
             this.btnNewPrinterGroup.Text = "新增打印机组";
-            this.btnNewPrinterGroup.Visible = false;
             this.btnNewPrinterGroup.Click += new System.EventHandler(this.btnNewPrinterGroup_Click);
             // 
             // btnNewPrinter
@@ -185,7 +184,7 @@ namespace Obneza.Meal.ProductionV2
             // 
             // bindingSourcePrinter
             // 
-            this.bindingSourcePrinter.DataSource = typeof(Obneza.TalvoZoDAL.MealDAL.NewProductionDataSet.PrintersDataTable);
+            this.bindingSourcePrinter.DataSource = typeof(Obneza.HsHotelDAL.MealDAL.NewProductionDataSet.PrintersDataTable);
             // 
             // dgvPrinters
             // 

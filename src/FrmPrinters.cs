@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Obneza.CommonBase;
-using Obneza.TalvoZoDAL.MealDAL;
+using Obneza.HsHotelDAL.MealDAL;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -57,8 +58,12 @@ namespace ProductionV2.Tests
             }
         }
 
+        /// <summary>
+        /// Leaves the sample's hot-dish printer alone and adds a second one.
+        /// </summary>
         private static Guid AddPrinter(string name)
         {
+            Sql("DELETE FROM \"Printers\" WHERE \"Id\"<>@p0", HotPrinter);
             Guid id = Guid.NewGuid();
             Sql("INSERT INTO \"Printers\" (\"Id\",\"PrinterName\",\"PrinterIOType\",\"BrandAndType\",\"driverName\",\"portName\",\"portRate\",\"NETIP\")"
                 + " VALUES (@p0,@p1,'NET','佳博58系列','','','','127.0.0.1')", id, name);
@@ -140,6 +145,94 @@ namespace ProductionV2.Tests
             Pos.Message(Hall1, "Place", Pos.Order(Hall1, Cucumber));
             ResolveTests.Resolve();
             Assert.Equal("凉菜打印机|A02|拍黄瓜,热菜打印机|A01|拍黄瓜", Scalar("SELECT string_agg(\"ExecuteJobPrinter\" || '|' || \"DiningTableNo\" || '|' || \"FoodNames\", ',' ORDER BY \"No\") FROM \"PrintTask\""));
+        }
+
+        [Fact]
+        public void PrinterFormRefusesADuplicateNameAddsAPrinterAndKeepsTheRulesOfAModifiedOne()
+        {
+            using (Ui ui = new Ui())
+            {
+                FrmPrintersSetting form = new FrmPrintersSetting { OpenFormFlag = EnumOpenFormFlag.Create };
+                var result = ui.ShowDialog(form, () =>
+                {
+                    Ui.Get<TextEdit>(form, "txtPrinterName").Text = "热菜打印机";
+                    Ui.Get<ComboBoxEdit>(form, "comboxBrandAndType").Text = "佳博58系列";
+                    Ui.Get<TextEdit>(form, "txtNETIP").Text = "127.0.0.9";
+                    Ui.Click(form, "btnOK");
+                    Ui.Get<TextEdit>(form, "txtPrinterName").Text = "凉菜打印机";
+                    Ui.Click(form, "btnOK");
+                });
+
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(new[] { "打印机名称重复，请修改", "保存成功" }, ui.Messages);
+                NewProductionDataSet.PrintersRow added = new Printers().GetAPrintrByPrinterName("凉菜打印机");
+                Assert.Equal("NET|佳博58系列|127.0.0.9|60|False", string.Join("|", added.PrinterIOType, added.BrandAndType, added.NETIP, added.PrintTimeout, added.IsPrinterGroup));
+
+                form = new FrmPrintersSetting { OpenFormFlag = EnumOpenFormFlag.Modify, RowPrinter = new NewProductionClass().GetPrinters().FindById(HotPrinter) };
+                ui.ShowDialog(form, () =>
+                {
+                    Ui.Get<TextEdit>(form, "txtNETIP").Text = "127.0.0.8";
+                    Ui.Get<ComboBoxEdit>(form, "comboxChangePrinterName").Text = "凉菜打印机";
+                    Ui.Click(form, "btnOK");
+                });
+
+                NewProductionDataSet.PrintersRow modified = new Printers().GetAPrintrByPrinterName("热菜打印机");
+                Assert.Equal("127.0.0.8|凉菜打印机", modified.NETIP + "|" + modified.ChangePrinterName);
+                modified.GetDetails();
+                Assert.Equal("KitchenFoodProduction80", modified.FoodPrinterSettingsDT[0].BillStyle);
+                Assert.Equal(new[] { 1, 1 }, new[] { modified.FoodPrinterSettings_DiningAreasDT.Rows.Count, modified.FoodPrinterSettings_FoodTypesDT.Rows.Count });
+            }
+        }
+
+        [Fact]
+        public void PrinterListDeletesTheFocusedPrinterWithItsRulesAndItsPlaceInAGroup()
+        {
+            Guid group = Guid.NewGuid(), first = new Guid("90000000-0000-0000-0000-000000000002");
+            Sql("INSERT INTO \"Printers\" (\"Id\",\"PrinterName\",\"IsPrinterGroup\") VALUES (@p0,'组',true)", group);
+            Sql("INSERT INTO \"Production_NewPrinterGroupDetails\" (\"Id\",\"PrinterGroupId\",\"PrinterId\") VALUES (@p0,@p1,@p2)", Guid.NewGuid(), group, first);
+            using (Ui ui = new Ui())
+            {
+                FrmPrinters form = new FrmPrinters();
+                string ioType = null;
+                ui.ShowDialog(form, () =>
+                {
+                    ioType = (string)Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "dgvPrinters").GetRowCellValue(0, "printerIOType");
+                    Ui.Click(form, "btnDelete");
+                });
+
+                Assert.Equal("网口打印", ioType);
+                Assert.Equal(new[] { "是否删除打印机：“传菜打印机”吗？" }, ui.Messages);
+                Assert.Equal(0L, Scalar("SELECT (SELECT count(*) FROM \"Printers\" WHERE \"Id\"=@p0) + (SELECT count(*) FROM \"Production_FoodPrinterSettings\" WHERE \"PrinterId\"=@p0)"
+                    + " + (SELECT count(*) FROM \"Production_NewPrinterGroupDetails\" WHERE \"PrinterId\"=@p0)", first));
+                Assert.Equal(6, Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "dgvPrinters").RowCount);
+            }
+        }
+
+        [Fact]
+        public void PrinterFormOpensTheNetworkTestThatPingsThePrinter()
+        {
+            string text = null;
+            Stopwatch watch = Stopwatch.StartNew();
+            using (Ui ui = new Ui())
+            using (Timer poll = new Timer { Interval = 200 })
+            {
+                poll.Tick += (s, e) =>
+                {
+                    FrmNetPrinterTest test = Application.OpenForms.OfType<FrmNetPrinterTest>().FirstOrDefault();
+                    if (test != null && (Ui.Get<RichTextBox>(test, "richtxtShow").Text.Contains("畅通率") || watch.ElapsedMilliseconds > 30000))
+                    {
+                        poll.Stop();
+                        text = Ui.Get<RichTextBox>(test, "richtxtShow").Text;
+                        test.Close();
+                    }
+                };
+                poll.Start();
+                FrmPrintersSetting form = new FrmPrintersSetting { OpenFormFlag = EnumOpenFormFlag.Modify, RowPrinter = new NewProductionClass().GetPrinters().FindById(HotPrinter) };
+                ui.ShowDialog(form, () => Ui.Click(form, "btnTest"));
+            }
+
+            Assert.Contains("来自 127.0.0.1 的回复", text);
+            Assert.Contains("畅通率 = 100%", text);
         }
     }
 }
