@@ -266,6 +266,13 @@ namespace Obneza.Meal.ProductionV2
         /// </summary>
         void printFoodBill_PrintPage(object sender, PrintPageEventArgs e)
         {
+            // On Linux, libgdiplus draws text on a printer page in points whatever PageUnit says, while lines and images
+            // follow PageUnit (1/100 inch): in points scaled by 0.72 the layout's hundredths of an inch hold for both.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
+            }
             StringFormat strFormat = new StringFormat();
             strFormat.Alignment = StringAlignment.Center;
 
