@@ -80,7 +80,8 @@ namespace Obneza.Meal.ProductionV2
                     // 保存时明细一并替换，先取出原有的单据与范围
                     mRowPrinter.GetDetails();
                     txtPrinterName.Text = mRowPrinter.PrinterName;
-                    comboxIOType.SelectedIndex = Math.Max(Array.IndexOf(IOTypeValue, mRowPrinter.PrinterIOType), 0);
+                    int iIOType = Array.IndexOf(IOTypeValue, mRowPrinter.PrinterIOType);
+                    comboxIOType.SelectedIndex = iIOType < 0 ? 2 : iIOType;
                 }
                 comboxBrandAndType.Text = GetText("BrandAndType");
                 txtNETIP.Text = GetText("NETIP");
@@ -201,13 +202,8 @@ namespace Obneza.Meal.ProductionV2
         private bool CheckData(out string ErrorMessage, out int iPrintTimeout)
         {
             ErrorMessage = string.Empty;
+            iPrintTimeout = 0;
             IPAddress address;
-            if (!int.TryParse(txtPrintTimeout.Text.Trim(), out iPrintTimeout) || iPrintTimeout < 0)
-            {
-                ErrorMessage = "转移时间必须是秒数";
-                txtPrintTimeout.Focus();
-                return false;
-            }
             if (txtPrinterName.Text.Trim().Length < 1)
             {
                 ErrorMessage = "打印机名称不允许为空";
@@ -236,6 +232,12 @@ namespace Obneza.Meal.ProductionV2
             {
                 ErrorMessage = "驱动程序名称不允许为空";
                 comboxDriverName.Focus();
+                return false;
+            }
+            if (!int.TryParse(txtPrintTimeout.Text.Trim(), out iPrintTimeout) || iPrintTimeout < 0)
+            {
+                ErrorMessage = "转移时间必须是秒数";
+                txtPrintTimeout.Focus();
                 return false;
             }
             return true;
