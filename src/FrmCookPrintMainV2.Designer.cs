@@ -271,23 +271,23 @@ namespace Obneza.Meal.ProductionV2
             // 
             // foodsPrintListDataTableBindingSource
             // 
-            this.foodsPrintListDataTableBindingSource.DataSource = typeof(Obneza.TalvoZoDAL.MealDAL.ProductionDataSet.FoodsPrintListDataTable);
+            this.foodsPrintListDataTableBindingSource.DataSource = typeof(Obneza.HsHotelDAL.MealDAL.ProductionDataSet.FoodsPrintListDataTable);
             // 
             // employeesDataTableBindingSource
             // 
-            this.employeesDataTableBindingSource.DataSource = typeof(Obneza.TalvoZoDAL.EmployeeDataSet.EmployeesDataTable);
+            this.employeesDataTableBindingSource.DataSource = typeof(Obneza.HsHotelDAL.EmployeeDataSet.EmployeesDataTable);
             // 
             // foodsDataTableBindingSource
             // 
-            this.foodsDataTableBindingSource.DataSource = typeof(Obneza.TalvoZoDAL.MealDAL.FoodDataSet.FoodsDataTable);
+            this.foodsDataTableBindingSource.DataSource = typeof(Obneza.HsHotelDAL.MealDAL.FoodDataSet.FoodsDataTable);
             // 
             // diningTablesDataTableBindingSource
             // 
-            this.diningTablesDataTableBindingSource.DataSource = typeof(Obneza.TalvoZoDAL.MealDAL.AreasManageDataSet.DiningTablesDataTable);
+            this.diningTablesDataTableBindingSource.DataSource = typeof(Obneza.HsHotelDAL.MealDAL.AreasManageDataSet.DiningTablesDataTable);
             // 
             // bindingSource1
             // 
-            this.bindingSource1.DataSource = typeof(Obneza.TalvoZoDAL.MealDAL.ProductionDataSet.FoodPrintOrderFormDataTable);
+            this.bindingSource1.DataSource = typeof(Obneza.HsHotelDAL.MealDAL.ProductionDataSet.FoodPrintOrderFormDataTable);
             // 
             // notifyIcon1
             // 
@@ -1677,7 +1677,7 @@ namespace Obneza.Meal.ProductionV2
             // 
             // bindingSource2
             // 
-            this.bindingSource2.DataSource = typeof(Obneza.TalvoZoDAL.MealDAL.ProductionDataSet.PrinterLogDataTable);
+            this.bindingSource2.DataSource = typeof(Obneza.HsHotelDAL.MealDAL.ProductionDataSet.PrinterLogDataTable);
             // 
             // dgvPrinterLog
             // 

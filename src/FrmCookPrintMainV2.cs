@@ -15,23 +15,16 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Common;
 using Obneza.Common;
 using Obneza.CommonBase;
 using Obneza.Empowerment;
-using Obneza.TalvoZoDAL.EmployeeDataSet;
-using Obneza.TalvoZoDAL.EmpowermentDataSet;
-using Obneza.TalvoZoDAL.MealDAL;
-using Obneza.TalvoZoDAL.MealDAL.AreasManageDataSet;
-using Obneza.TalvoZoDAL.MealDAL.BarQuerySaleDataSetTableAdapters;
-using Obneza.TalvoZoDAL.MealDAL.FoodDataSet;
-using Obneza.TalvoZoDAL.MealDAL.ProductionDataSet;
-using Obneza.TalvoZoDAL.MealDAL.ProductionDataSetTableAdapters;
-using Obneza.Meal.Production;
+using static Obneza.HsHotelDAL.EmployeeDataSet;
+using static Obneza.HsHotelDAL.EmpowermentDataSet;
+using static Obneza.HsHotelDAL.MealDAL.AreasManageDataSet;
+using static Obneza.HsHotelDAL.MealDAL.FoodDataSet;
+using static Obneza.HsHotelDAL.MealDAL.ProductionDataSet;
 using Obneza.Meal.ProductionV2.Properties;
-using Obneza.MealBLL.CommonBLL;
-using Obneza.MealDAL.BLLFactory;
-using Obneza.TalvoZoDAL.MealDAL.NewProductionDataSet;
+using static Obneza.HsHotelDAL.MealDAL.NewProductionDataSet;
 using Obneza.Meal.ProductionV2;
 using RegisterModule;
 
@@ -192,7 +185,7 @@ namespace Obneza.Meal.ProductionV2
 
                 string curPath = Process.GetCurrentProcess().MainModule.FileName;
 
-                curPath = curPath.Substring(0, curPath.LastIndexOf("\\"));
+                curPath = Path.GetDirectoryName(curPath);
 
                 if (Process.GetProcessesByName("see").Length <= 0 && File.Exists(curPath + @"\see.exe"))
                 {
@@ -601,6 +594,10 @@ namespace Obneza.Meal.ProductionV2
                 try
                 {
                     this.Text = "打印监控(打印服务正常开启)";
+                    asySockets = new AsySocketsServer();
+                    asySockets.ListenEvent += new AsySocketsServer.ListenEventHandler(ListenEvent_Method);
+                    asySockets.ReceiveDataCompleteEvent += new AsySocketsServer.ReceiveDataCompleteHandler(asySockets_ReceiveDataCompleteEvent);
+                    asySockets.Listen(Convert.ToInt32(TalvoZoEnvironment.PrintServerPort));
                 }
                 catch (Exception ex)
                 {
@@ -626,6 +623,7 @@ namespace Obneza.Meal.ProductionV2
 
         private void ListenEvent_Method(AsySocketsServer asySocket)
         {
+            dictory[asySocket.Mid] = asySocket;
         }
 
         private void asySockets_ReceiveDataCompleteEvent(string mid, string receiveData)
@@ -1192,7 +1190,7 @@ namespace Obneza.Meal.ProductionV2
                         PrinterControlV2 mPrinterControl = (PrinterControlV2)control;
                         if (mPrinterControl.PrintName == PrinterName)
                         {
-                            mPrinterControl.lvPrintTask.Clear();
+                            mPrinterControl.lvPrintTask.Items.Clear();
                             break;
                         }
                     }

@@ -10,10 +10,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 using Obneza.Common;
-using Obneza.MealBLL.ReportForms;
-using Obneza.CommonBLL.BillExport;
-using ExportHotelDAL = Obneza.HsHotelDAL.MealDAL.MealExportsDataSetTableAdapters;
-using ExportHotelCommonBLL = Obneza.CommonBLL.MealBLL.MealBaseInfoSet;
 
 
 namespace Obneza.Meal.ProductionV2
@@ -39,21 +35,20 @@ namespace Obneza.Meal.ProductionV2
 
             //计算机重启需要时间，基础连接不可用，进行重试10次
             string strResult=string.Empty;
-            // The counter advances only on the network-error message, which gives up to 10
-            // attempts 6 seconds apart. Success or any other error ends the loop at once. The
-            // message test matches Chinese SQL Server text, so a message in another language is
-            // not retried.
+            // The counter advances only on a transient connection error (the server not reachable
+            // yet), which gives up to 10 attempts 6 seconds apart. Success or any other error ends
+            // the loop at once.
             for (int i = 0; i < 10; )
             {
                 try
                 {
                     // Reading this property is what tests the database connection.
-                    strResult = HsHotelEnvironment.HotelBaseInfo.HotelName ;
+                    strResult = TalvoZoEnvironment.HotelBaseInfo.HotelName ;
                     i = 10;//连接通信成功，不再进行重试。
                 }
                 catch (Exception ex)
                 {
-                    if (ex.ToString().Contains("在与 SQL Server 建立连接时出现与网络相关的或特定于实例的错误"))
+                    if (ex is Npgsql.NpgsqlException && ((Npgsql.NpgsqlException)ex).IsTransient)
                     {
                         i++;
                         Thread.Sleep(6000);
