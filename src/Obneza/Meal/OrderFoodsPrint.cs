@@ -80,6 +80,14 @@ namespace Obneza.Meal
         }
 
         /// <summary>
+        /// 旧版的取法，与 NewGetOrderFoodPrintInfo 相同（只有没接到按钮上的测试代码调用）
+        /// </summary>
+        public ProductionDataSet.FoodsPrintInfoRow GetOrderFoodPrintInfo(Guid orderFoodId, bool isPrint)
+        {
+            return NewGetOrderFoodPrintInfo(orderFoodId);
+        }
+
+        /// <summary>
         /// 打印机状态的变化记录，日志时间在 [beginDate, endDate) 内，打印机名称按 LIKE 匹配（"%" 为全部）
         /// </summary>
         public ProductionDataSet.PrinterLogDataTable QueryPrinterLog(DateTime beginDate, DateTime endDate, string printerName)
