@@ -125,6 +125,8 @@ namespace Obneza.Meal.ProductionV2
 
         private void FrmManagementMain_Load(object sender, EventArgs e)
         {
+            // Mono 每次重建窗口句柄（如关闭时改 ShowInTaskbar）都会再引发 Load，这里只运行一次
+            this.Load -= new System.EventHandler(this.FrmManagementMain_Load);
             if (MealEnvironment.IsUseOldPrinterAssign)
             {
                 tsbOldPrinterV2.Visible = true;
