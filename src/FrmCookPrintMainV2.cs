@@ -487,6 +487,8 @@ namespace Obneza.Meal.ProductionV2
             e.Cancel = true;
             ShowInTaskbar = false;
             Opacity = 0;
+            // X11 下透明度为 0 的窗口（没有合成管理器时甚至不透明）仍挡住下面的窗口和鼠标，所以还要隐藏
+            Visible = false;
             PrinterStatusClass.UpdatePrinterStatus("打印监控", "未启动");
 
         }
