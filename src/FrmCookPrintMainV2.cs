@@ -282,6 +282,9 @@ namespace Obneza.Meal.ProductionV2
             FrmMealPrintBillSetting f = new FrmMealPrintBillSetting();
             f.OpenFormFlag = CommonBase.EnumOpenFormFlag.FromProduction;
             f.ShowDialog();
+            //保存的单据格式即时生效
+            ProductionBaseInfoClass.IniProductionBaseInfo();
+            printTaskResolve.IniPrintTaskResolve();
         }
 
         private void toolStripButton1_Click(object sender, EventArgs e)
@@ -1249,6 +1252,7 @@ namespace Obneza.Meal.ProductionV2
             f.ShowDialog();
             if (f.DialogResult == DialogResult.OK)
             {
+                printTaskResolve.IniPrintTaskResolve();
                 if (f.UseOldPrinterAssign == false)
                 {
                     tsbOldPrinterV2.Visible = false;

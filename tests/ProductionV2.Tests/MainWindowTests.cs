@@ -205,6 +205,28 @@ namespace ProductionV2.Tests
         }
 
         [Fact]
+        public void SlipFormatsSavedWhilePrintingRunsApplyToTheNextMessage()
+        {
+            using (Ui ui = new Ui())
+            {
+                FrmCookPrintMainV2 form = NewForm();
+                Show(ui, form, () =>
+                {
+                    ui.OnShown<FrmMealPrintBillSetting>(slipFormats =>
+                    {
+                        Sql("UPDATE \"Production_FoodPrintOrderFormSettings\" SET \"PrintMode\"=1 WHERE \"OrderFormName\"='KitchenFoodProduction80'");
+                        slipFormats.Close();
+                    });
+                    Click(form, "toolStripButton3");
+                    Pos.Message(Hall1, "Place", Pos.Order(Hall1, Chicken, Pork));
+                    Until(() => Convert.ToInt32(Scalar("SELECT count(*) FROM \"Messages\" WHERE NOT \"IsEnded\"")) == 0);
+                    Assert.Equal(2, Convert.ToInt32(Scalar("SELECT count(*) FROM \"PrintTask\"")));
+                    Exit(ui, form);
+                });
+            }
+        }
+
+        [Fact]
         public void PrinterLogTabListsThePrinterLogByDatesAndPrinter()
         {
             DateTime day = new DateTime(2020, 5, 1, 12, 0, 0);
