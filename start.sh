@@ -36,5 +36,5 @@ if [ -z "$DISPLAY" ]; then
 fi
 echo "DISPLAY=$DISPLAY" >&2
 cd "$OUT"
-MONO_IOMAP=all mono Obneza.Meal.ProductionV2.exe "$@" || true
+MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled mono Obneza.Meal.ProductionV2.exe "$@" || true
 [ -z "$PIDS" ] || kill $PIDS
