@@ -94,25 +94,50 @@ namespace Obneza.HsHotelDAL
                 Execute(conn, tran, "DELETE FROM \"" + table + "\" WHERE \"" + key + "\"=@p0", row[key, DataRowVersion.Original]);
                 return;
             }
-            List<DataColumn> cols = row.Table.Columns.Cast<DataColumn>().Where(c => !skip.Contains(c.ColumnName)).ToList();
-            object[] values = cols.Select(c => row[c]).ToArray();
-            string sql;
             if (row.RowState == DataRowState.Added || row.RowState == DataRowState.Detached)
             {
-                sql = "INSERT INTO \"" + table + "\" (" + string.Join(",", cols.Select(c => "\"" + c.ColumnName + "\"")) + ") VALUES ("
-                    + string.Join(",", cols.Select((c, i) => "@p" + i)) + ")";
+                Insert(conn, tran, row, table, skip);
             }
             else if (row.RowState == DataRowState.Modified)
             {
-                sql = "UPDATE \"" + table + "\" SET " + string.Join(",", cols.Select((c, i) => "\"" + c.ColumnName + "\"=@p" + i))
-                    + " WHERE \"" + key + "\"=@p" + cols.Count;
-                values = values.Concat(new object[] { row[key] }).ToArray();
+                List<DataColumn> cols = Columns(row, skip);
+                Execute(conn, tran, "UPDATE \"" + table + "\" SET " + string.Join(",", cols.Select((c, i) => "\"" + c.ColumnName + "\"=@p" + i))
+                    + " WHERE \"" + key + "\"=@p" + cols.Count, cols.Select(c => row[c]).Concat(new object[] { row[key] }).ToArray());
             }
-            else
+        }
+
+        /// <summary>
+        /// 插入一行（skip 中的列由库生成），不看行状态
+        /// </summary>
+        public static void Insert(NpgsqlConnection conn, NpgsqlTransaction tran, DataRow row, string table, params string[] skip)
+        {
+            List<DataColumn> cols = Columns(row, skip);
+            Execute(conn, tran, "INSERT INTO \"" + table + "\" (" + string.Join(",", cols.Select(c => "\"" + c.ColumnName + "\"")) + ") VALUES ("
+                + string.Join(",", cols.Select((c, i) => "@p" + i)) + ")", cols.Select(c => row[c]).ToArray());
+        }
+
+        private static List<DataColumn> Columns(DataRow row, string[] skip)
+        {
+            return row.Table.Columns.Cast<DataColumn>().Where(c => !skip.Contains(c.ColumnName)).ToList();
+        }
+
+        /// <summary>
+        /// 在一个事务中按行状态写回这些行，然后接受这些改动
+        /// </summary>
+        public static void SaveRows(IEnumerable<DataRow> rows, string table, string key, params string[] skip)
+        {
+            List<DataRow> list = rows.ToList();
+            InTransaction((conn, tran) =>
             {
-                return;
+                foreach (DataRow row in list)
+                {
+                    SaveRow(conn, tran, row, table, key, skip);
+                }
+            });
+            foreach (DataRow row in list)
+            {
+                row.AcceptChanges();
             }
-            Execute(conn, tran, sql, values);
         }
     }
 }

@@ -261,20 +261,12 @@ namespace Obneza.Meal
         /// </summary>
         public void UpdateAPrintTaskRow(ProductionDataSet.PrintTaskRow row)
         {
-            SqlHelper.InTransaction((conn, tran) => SqlHelper.SaveRow(conn, tran, row, "PrintTask", "No", "No"));
-            row.AcceptChanges();
+            SqlHelper.SaveRows(new[] { row }, "PrintTask", "No", "No");
         }
 
         public void UpdatePrintTask(ProductionDataSet.PrintTaskDataTable printTaskDT)
         {
-            SqlHelper.InTransaction((conn, tran) =>
-            {
-                foreach (DataRow row in printTaskDT.Rows)
-                {
-                    SqlHelper.SaveRow(conn, tran, row, "PrintTask", "No", "No");
-                }
-            });
-            printTaskDT.AcceptChanges();
+            SqlHelper.SaveRows(printTaskDT, "PrintTask", "No", "No");
         }
 
         /// <summary>
@@ -297,8 +289,7 @@ namespace Obneza.Meal
 
         public void UpdatePrinterLog(ProductionDataSet.PrinterLogRow row)
         {
-            SqlHelper.InTransaction((conn, tran) => SqlHelper.SaveRow(conn, tran, row, "PrinterLog", "id", "id"));
-            row.AcceptChanges();
+            SqlHelper.SaveRows(new[] { row }, "PrinterLog", "id", "id");
         }
 
         public ProductionDataSet.PrinterTimeSettingDataTable GetAllPrinterTimeSetting()

@@ -35,24 +35,12 @@ namespace Obneza.Meal
 
         public void update(ProductionDataSet.PdaPrintConsumBillDataTable table)
         {
-            Save(table, "PdaPrintConsumBill");
+            SqlHelper.SaveRows(table, "PdaPrintConsumBill", "Id", "Id");
         }
 
         public void updateAdviceNoteBills(ProductionDataSet.AdviceNotePrintListDataTable table)
         {
-            Save(table, "AdviceNotePrintList");
-        }
-
-        private static void Save(DataTable table, string tableName)
-        {
-            SqlHelper.InTransaction((conn, tran) =>
-            {
-                foreach (DataRow row in table.Rows)
-                {
-                    SqlHelper.SaveRow(conn, tran, row, tableName, "Id", "Id");
-                }
-            });
-            table.AcceptChanges();
+            SqlHelper.SaveRows(table, "AdviceNotePrintList", "Id", "Id");
         }
         #endregion
     }

@@ -104,14 +104,11 @@ namespace Obneza.HsHotelDAL.MealDAL
 
             private static void InsertDetails(NpgsqlConnection conn, NpgsqlTransaction tran, DataTable details)
             {
-                List<DataColumn> cols = details.Columns.Cast<DataColumn>().ToList();
-                string sql = "INSERT INTO \"" + details.TableName + "\" (" + string.Join(",", cols.Select(c => "\"" + c.ColumnName + "\"")) + ") VALUES ("
-                    + string.Join(",", cols.Select((c, i) => "@p" + i)) + ")";
                 foreach (DataRow row in details.Rows)
                 {
                     if (row.RowState != DataRowState.Deleted)
                     {
-                        SqlHelper.Execute(conn, tran, sql, row.ItemArray);
+                        SqlHelper.Insert(conn, tran, row, details.TableName);
                     }
                 }
             }

@@ -46,8 +46,7 @@ namespace Obneza.HsHotelDAL.MealDAL.ProductionDataSetTableAdapters
     {
         public int Update(ProductionDataSet.FoodPrinterAssignRow row)
         {
-            SqlHelper.InTransaction((conn, tran) => SqlHelper.SaveRow(conn, tran, row, "FoodPrinterAssign", "Id", "Id"));
-            row.AcceptChanges();
+            SqlHelper.SaveRows(new[] { row }, "FoodPrinterAssign", "Id", "Id");
             return 1;
         }
     }
