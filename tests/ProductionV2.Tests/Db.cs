@@ -1,4 +1,7 @@
 using System;
+using System.Diagnostics;
+using System.Threading;
+using System.Windows.Forms;
 using System.IO;
 using Obneza.HsHotelDAL;
 using Xunit;
@@ -33,6 +36,20 @@ namespace ProductionV2.Tests
         protected static void SetParameter(string name, string value)
         {
             SqlHelper.ExecuteNonQuery("UPDATE \"SystemParameters\" SET \"ParameterValue\"=@p1 WHERE \"ParameterName\"=@p0", name, value);
+        }
+
+        /// <summary>
+        /// Waits, keeping the forms' messages flowing, until the condition holds; fails after the given seconds.
+        /// </summary>
+        public static void Until(Func<bool> condition, int seconds = 20)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
         }
 
         protected static object Scalar(string sql, params object[] args)

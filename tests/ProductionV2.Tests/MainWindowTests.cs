@@ -62,17 +62,6 @@ namespace ProductionV2.Tests
             return form;
         }
 
-        private static void Until(Func<bool> condition, int seconds = 20)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-        }
-
         /// <summary>
         /// Shows the form with the steps; a failed assertion in the steps fails the test.
         /// </summary>

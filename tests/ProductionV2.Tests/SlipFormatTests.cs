@@ -106,36 +106,17 @@ namespace ProductionV2.Tests
             }
 
             // The next order is resolved with the new settings and printed on the stand-in as the main window starts the printer.
-            string slips = Path.Combine(Path.GetTempPath(), "obneza-test-slips-" + Guid.NewGuid().ToString("N"));
-            Sql("UPDATE \"Printers\" SET \"NETIP\"='127.0.0.41' WHERE \"PrinterName\"='热菜打印机'");
             Pos.Message(Hall1, "Place", Pos.Order(Hall1, Chicken, Pork));
             ResolveTests.Resolve();
-            ProductionBaseInfoClass.IniProductionBaseInfo();
-            TreeView tree = new TreeView();
-            tree.Nodes.Add("打印机").Nodes.Add("热菜打印机").Tag = "热菜打印机";
-            PrinterControlV2 control = new PrinterControlV2();
-            using (Process standIn = Process.Start(new ProcessStartInfo("python3", "printer/escpos_printer.py --host 127.0.0.41 --out " + slips)
+            string[] printed;
+            using (PrinterRig rig = new PrinterRig())
             {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
-            }))
-            {
-                standIn.BeginErrorReadLine();
-                standIn.StandardOutput.ReadLine();
-                control.PrinterInfo = new PrinterInfoV2("热菜打印机", EnumPrinterModel.Normal, "", EnumPrinterStatus.STATUS_NotConnected, false, 0, tree, true, true, "", 60);
-                control.StartPrintTask();
-                Stopwatch watch = Stopwatch.StartNew();
-                while (Convert.ToInt32(Scalar("SELECT count(*) FROM \"PrintTask\" WHERE \"IsCompleted\"")) < 2 && watch.Elapsed.TotalSeconds < 60)
-                {
-                    Thread.Sleep(200);
-                }
-                control.StopPrintTask();
-                standIn.Kill();
+                rig.StandIn("热菜打印机", "佳博80系列", "127.0.0.41");
+                rig.Start("热菜打印机");
+                Until(() => Convert.ToInt32(Scalar("SELECT count(*) FROM \"PrintTask\" WHERE \"IsCompleted\"")) == 2, 60);
+                printed = rig.SlipFiles("127.0.0.41");
             }
 
-            string[] printed = Directory.GetFiles(slips).OrderBy(f => f).Select(File.ReadAllText).ToArray();
             Assert.Equal(2, printed.Length);
             Assert.True(printed[0].Contains("热菜加急") && printed[0].Contains("宫保鸡丁") && !printed[0].Contains("鱼香肉丝"), printed[0]);
             Assert.True(printed[1].Contains("热菜加急") && printed[1].Contains("鱼香肉丝"), printed[1]);
