@@ -283,8 +283,8 @@ namespace Obneza.Meal.ProductionV2
                     int tmpH = Convert.ToInt32(tmpX / RowBase);   //计算公式((x/8)%32)*256)+x/8和1
                     if (tmpH > 255)
                     {
-                        byte_Horx[3] = 0x01;
-                        tmpH = tmpH - 255; //计算前值要先减去255
+                        byte_Horx[3] = (byte)(tmpH / 256);
+                        tmpH = tmpH % 256; //计算前值要先减去高字节的256倍
                     }
                     else
                     {
@@ -402,7 +402,7 @@ namespace Obneza.Meal.ProductionV2
 
             iStart = GetTickCount();
             iEnd = iStart + iTimeOut;
-            while (iStart < iEnd)
+            while (iStart - iEnd < 0)
             {
                 printerStatus = ReadDeviceStatus();
                 if (printerStatus != EnumPrinterStatus.STATUS_OK)
@@ -456,7 +456,7 @@ namespace Obneza.Meal.ProductionV2
                 }
 
             }
-            if (iStart >= iEnd)
+            if (iStart - iEnd >= 0)
                 return printerStatus;
             return EnumPrinterStatus.STATUS_OK;
         }
@@ -519,7 +519,7 @@ namespace Obneza.Meal.ProductionV2
             iStart = GetTickCount();
             iEnd = iStart + iTimeOut;
 
-            while (iStart < iEnd)
+            while (iStart - iEnd < 0)
             {
                 for (i = 0; i < 128; i++)
                     byte_revBuffer[i] = 0;
@@ -542,7 +542,7 @@ namespace Obneza.Meal.ProductionV2
                 for (i = 0; i < iReadLen / 4; i++)
                 {
 
-                    if ((byte_revBuffer[i * 4 + 0] & 0x10) == 1)
+                    if ((byte_revBuffer[i * 4 + 0] & 0x10) == 0) //离机状态，同ReadDeviceStatus
                         bf_offLine = true;
                     else
                     {
@@ -607,7 +607,7 @@ namespace Obneza.Meal.ProductionV2
                 iStart = GetTickCount();
             }//end while
 
-            if (iStart >= iEnd)
+            if (iStart - iEnd >= 0)
             {
                 printerStatus = EnumPrinterStatus.STATUS_DEVTIMEOUT;
             }

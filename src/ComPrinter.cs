@@ -72,7 +72,7 @@ namespace Obneza.Meal.ProductionV2
 
                 if (serialPort.BytesToRead > 0)
                 {
-                    int reciveLen = serialPort.BytesToRead;
+                    int reciveLen = Math.Min(serialPort.BytesToRead, recv.Length);
                     byte[] bufData = new byte[reciveLen];
                     iReadLen = serialPort.Read(bufData, 0, reciveLen);
 
@@ -206,9 +206,8 @@ namespace Obneza.Meal.ProductionV2
             {
                 if (IsOpen())
                 {
-                    byte[] dataB = System.Text.Encoding.Default.GetBytes(Data);
-                    Write(dataB);
-                    return true;
+                    byte[] dataB = System.Text.Encoding.GetEncoding("gb18030").GetBytes(Data);
+                    return Write(dataB);
                 }
                 else { return false; }
             }
@@ -233,7 +232,7 @@ namespace Obneza.Meal.ProductionV2
         /// </summary>
         public bool WriteLine(String Data, PrinterIO.HorPos horpos)
         {
-            int dataLength = System.Text.Encoding.Default.GetBytes(Data).Length;
+            int dataLength = System.Text.Encoding.GetEncoding("gb18030").GetBytes(Data).Length;
             if (dataLength > ColWidth || horpos == PrinterIO.HorPos.Left)
             {
                 return WriteLine(Data);
@@ -367,14 +366,13 @@ namespace Obneza.Meal.ProductionV2
                 serialPort.Write(temByte, 0, temByte.Length);
                 temByte = new byte[] { 0x1B, 0x45, 0x01 };
                 serialPort.Write(temByte, 0, temByte.Length);
-                Write(Data);
-                bOK = true;
+                bOK = Write(Data);
             }
             catch
             {
                 bOK = false;
             }
-            bOK = SetNormalFont();
+            bOK = SetNormalFont() && bOK;
 
             return bOK;
         }
@@ -398,16 +396,15 @@ namespace Obneza.Meal.ProductionV2
                 serialPort.Write(temByte, 0, temByte.Length);
                 temByte = new byte[] { 0x1B, 0x45, 0x01 };
                 serialPort.Write(temByte, 0, temByte.Length);
-                int datalen = System.Text.Encoding.Default.GetBytes(Data).Length / 2;
-                Data = Data.PadLeft(datalen + ((ColWidth / 2) - datalen) / 2 - (datalen - Data.Length / 2), ' ');
-                Write(Data);
-                bOK = true;
+                int datalen = System.Text.Encoding.GetEncoding("gb18030").GetBytes(Data).Length;
+                Data = Data.PadLeft(datalen + ((ColWidth / 2) - datalen) / 2 - (datalen - Data.Length), ' ');
+                bOK = Write(Data);
             }
             catch
             {
                 bOK = false;
             }
-            bOK = SetNormalFont();
+            bOK = SetNormalFont() && bOK;
             if (bOK)
             {
                 bOK = NewRow();
@@ -423,14 +420,13 @@ namespace Obneza.Meal.ProductionV2
                 serialPort.Write(temByte, 0, temByte.Length);
                 temByte = new byte[] { 0x1C, 0x2D, 0x02 };
                 serialPort.Write(temByte, 0, temByte.Length);
-                Write("                            ");
-                bOK = true;
+                bOK = Write("                            ");
             }
             catch
             {
                 bOK = false;
             }
-            bOK = SetNormalFont();
+            bOK = SetNormalFont() && bOK;
             return bOK;
         }
 

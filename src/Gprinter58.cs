@@ -128,8 +128,8 @@ namespace Obneza.Meal.ProductionV2
                         return EnumPrinterStatus.STATUS_ABNORMAL;
                 }
             }
-            while (t1 < t2);
-            if (t1 >= t2)
+            while (t1 - t2 < 0);
+            if (t1 - t2 >= 0)
                 return deviceStatus;
             return EnumPrinterStatus.STATUS_OK;
         }

@@ -125,7 +125,7 @@ namespace Obneza.Meal.ProductionV2
 
             t1 = GetTickCount();
             t2 = t1 + iTimeOut;
-            while (t1 < t2)
+            while (t1 - t2 < 0)
             {
                 for (int i = 0; i < 128; ++i)
                 {
@@ -250,7 +250,7 @@ namespace Obneza.Meal.ProductionV2
                 #endregion
             }
 
-            if (t1 >= t2)
+            if (t1 - t2 >= 0)
             {
                 ePrintStatus = EnumPrinterStatus.STATUS_DEVTIMEOUT;
             }
@@ -300,6 +300,11 @@ namespace Obneza.Meal.ProductionV2
                     ASBSocket = null;
                 }
                 return EnumPrinterOperationStatus.OPERATION_TIMEOUT;
+            }
+            catch (Exception e)
+            {
+                PrintErrorsLog.FunctionErrorslog("初始化打印机：" + printerInfo.PrinterIP, "Socket参数设置错误:" + e.Message);
+                return EnumPrinterOperationStatus.OPERATION_ERROR;
             }
 
 

@@ -33,8 +33,12 @@ namespace Obneza.Meal.ProductionV2
                 {
                     socket.Shutdown(SocketShutdown.Both);
                     Thread.Sleep(100);    //加上这句后，打印机开盖异常就可以处理解决
-                    socket.Close();
                 }
+                socket.Close();
+            }
+            if (ASBSocket != null)
+            {
+                ASBSocket.Close();
             }
 
             //通知垃圾回收器不再调用析构
@@ -363,6 +367,18 @@ namespace Obneza.Meal.ProductionV2
 
                 }
                 return EnumPrinterOperationStatus.OPERATION_TIMEOUT;
+            }
+            catch (Exception)
+            {
+                if (ASBSocket != null)
+                {
+                    if (ASBSocket.Connected)
+                    {
+                        ASBSocket.Shutdown(SocketShutdown.Both);
+                        ASBSocket.Close();
+                    }
+                }
+                return EnumPrinterOperationStatus.OPERATION_ERROR;
             }
 
             byte_send[0] = 0x1b;

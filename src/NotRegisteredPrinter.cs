@@ -87,9 +87,13 @@ namespace Obneza.Meal.ProductionV2
                                     System.Net.IPAddress.Parse(ip);
                                     this.ip = ip;
                                     printerInfo.PrinterIP = ip;
+                                    IPKey.Close();
                                 }
+                                PortKey.Close();
                             }
+                            printerKey.Close();
                         }
+                        regKey.Close();
                     }
                 }
                 catch (Exception ex)
@@ -139,11 +143,13 @@ namespace Obneza.Meal.ProductionV2
             bool onLan = true;
             try
             {
-                System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping();
-                System.Net.NetworkInformation.PingReply pingReply = ping.Send(clientIp, 1000);
-                if (pingReply.Status != System.Net.NetworkInformation.IPStatus.Success)
+                using (System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping())
                 {
-                    onLan = false;
+                    System.Net.NetworkInformation.PingReply pingReply = ping.Send(clientIp, 1000);
+                    if (pingReply.Status != System.Net.NetworkInformation.IPStatus.Success)
+                    {
+                        onLan = false;
+                    }
                 }
             }
             catch
@@ -322,7 +328,8 @@ namespace Obneza.Meal.ProductionV2
             float mMultiple = 1; ;//打印机大小缩小倍数
             float mItemWidth = (float)sRow.ItemWidth / mMultiple;
             float mFontSize = sRow.ItemFontSize < 0 ? (float)(-sRow.ItemFontSize) : (float)sRow.ItemFontSize;
-            System.Drawing.Font font = new System.Drawing.Font(new FontFamily(sRow.ItemFont), mFontSize);
+            FontFamily fontFamily = new FontFamily(sRow.ItemFont);
+            System.Drawing.Font font = new System.Drawing.Font(fontFamily, mFontSize);
             SizeF sizeF = new SizeF();
             sizeF = e.Graphics.MeasureString(mText, font);
 
@@ -400,6 +407,9 @@ namespace Obneza.Meal.ProductionV2
                 // up.
                 mAddHeight = mAddHeight + (sizeF.Height - (float)sRow.ItemHeight / mMultiple);
             }
+            font.Dispose();
+            fontFamily.Dispose();
+            strFormat.Dispose();
         }
         /// <summary>
         /// Draws a horizontal line of width 2 at ItemY plus the shift, from ItemX to mMaxWidth
@@ -409,6 +419,7 @@ namespace Obneza.Meal.ProductionV2
         {
             Pen mPen = new Pen(Color.Black, 2);
             e.Graphics.DrawLine(mPen, (float)sRow.ItemX, (float)sRow.ItemY + mAddHeight, mMaxWidth - (float)sRow.ItemX, (float)sRow.ItemY + mAddHeight);
+            mPen.Dispose();
         }
         /// <summary>
         /// Removes asterisks and encodes the text as a CODE_128 image of 800 by 80 with margin 20.
@@ -425,6 +436,7 @@ namespace Obneza.Meal.ProductionV2
             System.Drawing.Bitmap BarCodeImage = oBarcodeWriter.Write(code);
             PointF point = new PointF((float)sRow.ItemX, mAddHeight + (float)sRow.ItemY);
             e.Graphics.DrawImage(BarCodeImage, (float)sRow.ItemX, mAddHeight + (float)sRow.ItemY, (float)sRow.ItemWidth, (float)sRow.ItemHeight);
+            BarCodeImage.Dispose();
         }
 
         public override EnumPrinterOperationStatus OpenPort()

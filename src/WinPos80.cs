@@ -103,9 +103,9 @@ namespace Obneza.Meal.ProductionV2
 
             // Two whole-byte values are matched before any bit is tested, so they win over
             // whatever flag bits they contain.
-            if (PrinterStatus[nRecvLength - 1] == 0xa2)
+            if (PrinterStatus[nRecvLength - 1] == 0xa2) //进纸完成，同CheckJob
             {
-                return EnumPrinterStatus.STATUS_OK;
+                return EnumPrinterStatus.STATUS_PRINT_DONE;
             }
             if (PrinterStatus[nRecvLength - 1] == 0xa0)
             {
@@ -243,7 +243,7 @@ namespace Obneza.Meal.ProductionV2
             CurTime = StartTime + iTimeOut;
 
             //循环检测打印机是否走纸完成
-            for (; StartTime < CurTime; StartTime = BillPrinter.GetTickCount())
+            for (; StartTime - CurTime < 0; StartTime = BillPrinter.GetTickCount())
             {
                 // Clearing the buffer on every pass keeps bytes from an earlier reply from being
                 // read again.
@@ -319,7 +319,7 @@ namespace Obneza.Meal.ProductionV2
             }
 
             //检测超时是否是由于超时引起的？
-            if (StartTime >= CurTime)
+            if (StartTime - CurTime >= 0)
             {
                 // Without an early return, the loop ends only when the tick passes the deadline,
                 // so this branch always sets the timeout status.

@@ -7,7 +7,7 @@ those classes send, each in the form its class reads:
   DLE EOT n  (10 04 n)   one real-time status byte, ESC/POS layout (fixed bits 0x12)
   GS a n     (1D 61 n)   4-byte ASB groups; after a slip was cut, a "printing" group (byte 3 bit 0x40)
                          is sent ahead of the current one, so a job shows as printing, then done
-  DLE 09     (10 09)     one byte: A2 ready, 01 while a slip is received and not yet cut
+  DLE 09     (10 09)     one byte: A2 ready and done (each line is printed as it arrives)
   ESC j 5F n (1B 6A 5F n) 01 00: POS control on
   ESC x      (1B 78)     a pair (11 ready / 10 busy / 13 paper end, 20 cover open)
   ESC v, GS r 1           one paper-sensor byte
@@ -151,7 +151,7 @@ class Printer:
                 self.cut_since_poll = False
             return groups
         if p == DLE and c == 0x09:
-            return bytes([{'coveropen': 0x40, 'paperend': 0x08}.get(st, 0x01 if busy else 0xA2)])
+            return bytes([{'coveropen': 0x40, 'paperend': 0x08}.get(st, 0xA2)])
         if p == ESC and c == 0x6A and cmd[2] == 0x5F:
             return b'\x01\x00'
         if p == ESC and c == 0x78:
