@@ -335,8 +335,8 @@ namespace Obneza.Meal.ProductionV2
                 }
                 else
                 {
-                    strFoodFilter= this.txtFoodTypes.EditValue.ToString();                   
-                    this.bindingSourceFoods.Filter = "FoodNo like '" + strFoodFilter + "%'";  
+                    strFoodTypeId = foodtype.GetIdByFoodTypeName(this.txtFoodTypes.Text);
+                    this.bindingSourceFoods.Filter = "FoodTypeId = ('" + strFoodTypeId + "') AND FoodNo like '" + strFoodFilter + "%'";
 
                 }
             }
@@ -426,8 +426,8 @@ namespace Obneza.Meal.ProductionV2
                 }
                 else
                 {
-                    strFoodFilter= this.txtFoodTypes.EditValue.ToString();                   
-                    this.bindingSourceFoods.Filter = "FoodNo like '" + strFoodFilter + "%'";  
+                    strFoodTypeId = foodtype.GetIdByFoodTypeName(this.txtFoodTypes.Text);
+                    this.bindingSourceFoods.Filter = "FoodTypeId = ('" + strFoodTypeId + "') AND FoodNo like '" + strFoodFilter + "%'";
 
                 }
             }

@@ -36,9 +36,14 @@ namespace ProductionV2.Tests
             }
         }
 
+        /// <summary>
+        /// A drink numbered like a hot dish: the type filter goes by the food's type, and the number typed first still applies.
+        /// </summary>
         [Fact]
         public void SpecialFoodsLeavesOutTheCheckedTypesFiltersByTypeAndReturnsTheChosenFoods()
         {
+            Sql("INSERT INTO \"Foods\" (\"Id\",\"FoodNo\",\"FoodName\",\"FoodTypeId\",\"Price\",\"Specification\",\"Spell\") VALUES (@p0,'0109','红酒',@p1,98,'瓶','hj')",
+                Guid.NewGuid(), new Guid("c0000000-0000-0000-0000-000000000003"));
             using (Ui ui = new Ui())
             {
                 FrmSpecialFoods form = new FrmSpecialFoods();
@@ -47,14 +52,15 @@ namespace ProductionV2.Tests
 
                 var result = ui.ShowDialog(form, () =>
                 {
+                    Ui.Get<TextEdit>(form, "txtFoodsNo").Text = "01";
                     Ui.Get<DevExpress.XtraEditors.GridLookUpEdit>(form, "txtFoodTypes").EditValue = "03";
-                    Ui.Click(form, "btnFoodsAdd");
+                    Ui.Click(form, "btnFoodsAddAll");
                     Ui.Click(form, "btnOK");
                 });
 
                 Assert.Equal(System.Windows.Forms.DialogResult.OK, result);
                 Assert.Empty(ui.Messages);
-                Assert.Equal(new[] { "啤酒", "拍黄瓜" }, new[] { form.ReturnDTFoods[0].FoodName, form.ReturnDTFoods[1].FoodName });
+                Assert.Equal(new[] { "红酒", "拍黄瓜" }, form.ReturnDTFoods.Select(f => f.FoodName));
             }
         }
 
