@@ -2,10 +2,10 @@
  * Runs a network check of a receipt printer from a dialog: loading the form starts a worker thread
  * that pings the printer's address eight times, one second apart. The first half of the pings use
  * the default packet and the second half a 1024-byte one, unless the model string rules that out.
- * Each ping is marshalled to the UI thread, where the reply is sorted into timeout, unreachable or
- * success and appended to the text box while counters and round-trip times build up. After the
- * last ping, a summary built from those counters is appended and the bottom label and help button
- * are shown. Closing the form stops the loop early and skips the summary.
+ * Each ping runs on the worker and its reply is marshalled to the UI thread, where it is sorted into
+ * timeout, unreachable or success and appended to the text box while counters and round-trip times
+ * build up. After the last ping, a summary built from those counters is appended and the bottom
+ * label and help button are shown. Closing the form stops the loop early and skips the summary.
  */
 using System;
 using System.Collections.Generic;
@@ -66,8 +66,8 @@ namespace Obneza.Meal.ProductionV2
         private static int pingTime = 0;
         private int mpingCount = 8;
         /// <summary>
-        /// Cleared when the form closes; the worker checks it before every ping and again before
-        /// writing the summary.
+        /// Cleared when the form closes; the worker checks it before every ping, before writing its
+        /// reply and again before writing the summary.
         /// </summary>
         private bool mThreadRuning;
         private delegate void DisPleyPingResult(string Ip);
@@ -143,8 +143,9 @@ namespace Obneza.Meal.ProductionV2
                 while (pingTime <= mpingCount - 1 && mThreadRuning)
                 {
                     // With 8 pings this fires at pingTime 4, just before the first ping that Ping
-                    // sends with the 1024-byte buffer (pingTime > 3).
-                    if (pingTime == mpingCount / 2)
+                    // sends with the 1024-byte buffer (pingTime > 3); the model that Ping keeps on
+                    // the default packet gets no second header.
+                    if (pingTime == mpingCount / 2 && mPrinterModel != "佳博58系列")
                     {
                         this.Invoke(new EventHandler((param0, param1) =>
                         {
@@ -182,10 +183,13 @@ namespace Obneza.Meal.ProductionV2
             //可能会涉及到UI线程操作 所以使用Invoke 修改控件内容
             if (richtxtShow.InvokeRequired)
             {
-                // Re-enters this method on the UI thread through Invoke, so both the ping and the
-                // text box update run there while the worker waits for the call to return.
-                DisPleyPingResult d = new DisPleyPingResult(SetDisPleyPingResult);
-                richtxtShow.Invoke(d, new object[] { Ip });
+                // The ping runs here on the worker, so the dialog keeps painting and can close while
+                // it waits; only the text box update goes to the UI thread, and none once closed.
+                PingReply pingReply = Ping(Ip);
+                if (mThreadRuning)
+                {
+                    richtxtShow.Invoke(new EventHandler((param0, param1) => DisplayPingReplyInfo(pingReply)));
+                }
             }
             else//RichTextBox中输出Ping返回的信息
             {
@@ -287,8 +291,8 @@ namespace Obneza.Meal.ProductionV2
             string Header = string.Empty;
             double netWorkTime = 0;
             // Three cases: no successful reply but at least one failure; successes mixed with
-            // failures; or only successes. Only the last case computes a rate, so netWorkTime
-            // stays 0 in the other two.
+            // failures, where the rate is the share of successful replies; or only successes.
+            // netWorkTime stays 0 in the first.
             if (pingPassCount == 0)
             {
                 if (pingErrorCount > 0 || pingTimeOut > 0)
@@ -307,6 +311,7 @@ namespace Obneza.Meal.ProductionV2
             if (pingTimeOut > 0 || pingErrorCount > 0)
             {
                 Header = "\r\n******检测到您的网线可能存在异常。******\r\n";
+                netWorkTime = (double)pingPassCount / mpingCount * 100;
                 this.Invoke(new EventHandler((param0, param1) =>
                 {
                     lbErrorMessage.Visible = true;
@@ -378,6 +383,7 @@ namespace Obneza.Meal.ProductionV2
             frmDialog.PDFUrl = FilePath + "\\帮助\\打印机帮助文档.pdf";
             frmDialog.WindowState = FormWindowState.Maximized;
             frmDialog.ShowDialog();
+            frmDialog.Dispose();
         }
         #endregion
 
