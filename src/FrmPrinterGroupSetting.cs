@@ -187,6 +187,7 @@ namespace Obneza.Meal.ProductionV2
                     }
                     lvPrinters.EndUpdate();
                 }
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -276,6 +277,7 @@ namespace Obneza.Meal.ProductionV2
             {
                 mDTSpecialFoods = new dsFood.FoodsDataTable();
                 mDTSpecialFoods = frm.ReturnDTFoods;
+                mlistFoodsId.Clear();
                 if (mDTSpecialFoods.Rows.Count > 0)
                 {
                     cbKitchenSpecialFoods.Checked = true;
@@ -300,6 +302,7 @@ namespace Obneza.Meal.ProductionV2
                     mRowPrinter.FoodPrinterSettings_FoodsDT = new dsMeal.Production_FoodPrinterSettings_FoodsDataTable();
                 }
             }
+            frm.Dispose();
         }
         /// <summary>
         /// 厨房是否特殊台位
@@ -331,6 +334,7 @@ namespace Obneza.Meal.ProductionV2
             {
                 mDTSpecialTables = new dsAreas.DiningTablesDataTable();
                 mDTSpecialTables = frm.ReturnDTTables;
+                mlistDiningTablesId.Clear();
                 if (mDTSpecialTables.Rows.Count > 0)
                 {
                     cbKitchenSpecialTables.Checked = true;
@@ -353,6 +357,7 @@ namespace Obneza.Meal.ProductionV2
                     mRowPrinter.FoodPrinterSettings_DiningTablesDT = new dsMeal.Production_FoodPrinterSettings_DiningTablesDataTable();
                 }
             }
+            frm.Dispose();
         }
         /// <summary>
         /// 设置checklis控件的选中状态
@@ -1111,7 +1116,7 @@ namespace Obneza.Meal.ProductionV2
                             comboxKitchenFoodProduction.SelectedIndex = 3;
                             break;
                         default:
-                            comboxKitchenSwipeFood.SelectedIndex = 0;
+                            comboxKitchenFoodProduction.SelectedIndex = 0;
                             break;
                     }
                 }
@@ -1169,6 +1174,7 @@ namespace Obneza.Meal.ProductionV2
             FrmMealPrintBillSetting frm = new FrmMealPrintBillSetting();
             frm.OpenFormFlag = EnumOpenFormFlag.PrintBillPreview;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void btnClearOldSetting_Click(object sender, EventArgs e)
@@ -1205,6 +1211,7 @@ namespace Obneza.Meal.ProductionV2
             frm.PDFUrl = str + @"\帮助\什么是打印机组.pdf";
             frm.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
 
