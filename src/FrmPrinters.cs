@@ -40,6 +40,7 @@ namespace Obneza.Meal.ProductionV2
             {
                 BindData();
             }
+            frmPrintersSetting.Dispose();
         }
 
         // 新增打印机组
@@ -59,6 +60,7 @@ namespace Obneza.Meal.ProductionV2
             {
                 BindData();
             }
+            frmPrinterGrpSetting.Dispose();
         }
 
         //修改打印机
@@ -78,6 +80,7 @@ namespace Obneza.Meal.ProductionV2
                 {
                     BindData();
                 }
+                frmPrintersSetting.Dispose();
             }
             else
             {
@@ -91,6 +94,7 @@ namespace Obneza.Meal.ProductionV2
                 {
                     BindData();
                 }
+                frmPrinterGrpSetting.Dispose();
             }
         }
 
