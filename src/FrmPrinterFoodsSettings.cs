@@ -430,11 +430,13 @@ namespace Obneza.Meal.ProductionV2
                     HotelMessageBox.ShowErrMessage("生成设置信息错误，请联系管理员！");
                     return;
                 }
-                FrmBitchSetPrinter frm = new FrmBitchSetPrinter();
-                frm.Foodprinterassigndatatalbe = dt;
-                frm.ShowDialog();
-                if (frm.DialogResult != System.Windows.Forms.DialogResult.OK) return;
-                dt = frm.Foodprinterassigndatatalbe;
+                using (FrmBitchSetPrinter frm = new FrmBitchSetPrinter())
+                {
+                    frm.Foodprinterassigndatatalbe = dt;
+                    frm.ShowDialog();
+                    if (frm.DialogResult != System.Windows.Forms.DialogResult.OK) return;
+                    dt = frm.Foodprinterassigndatatalbe;
+                }
 
 
                 orderfoodsprint.SetFoodsPrinters(mFoodIdList, mTablelist, dt);
@@ -584,7 +586,7 @@ namespace Obneza.Meal.ProductionV2
         /// <param name="e"></param>
         private void txtFoodsNo_TextChanged(object sender, EventArgs e)
         {
-            strFoodFilter = txtFoodsNo.Text.Trim();
+            strFoodFilter = txtFoodsNo.Text.Trim().Replace("'", "''");
 
             if (txtFoodsNo.Text.Trim().Length > 0)
             {
@@ -796,62 +798,64 @@ namespace Obneza.Meal.ProductionV2
 
         private void btnSetOne_Click(object sender, EventArgs e)
         {
-            FrmMealPrintBillSetting frmSetting = new FrmMealPrintBillSetting();
-
-            Button btnType = (Button)sender;
-            
-            switch (btnType.Tag.ToString())
+            using (FrmMealPrintBillSetting frmSetting = new FrmMealPrintBillSetting())
             {
-                case "厨房分单":
-                    if (comboxKitchenFoodProduction.Text == "不打印")
-                    {
-                        return;
-                    }
-                    frmSetting.OpenFormFlag = EnumOpenFormFlag.Modify;
-                    frmSetting.SettingBillName = comboxKitchenFoodProduction.Text;
-                    frmSetting.Text = "设置厨房分单";
-                    frmSetting.ShowDialog();
-                    break;
-                case "前台划菜单":
-                    if (comboxBarSwipeFood.Text == "不打印")
-                    {
-                        return;
-                    }
-                    frmSetting.OpenFormFlag = EnumOpenFormFlag.Modify;
-                    frmSetting.SettingBillName = comboxBarSwipeFood.Text;
-                    frmSetting.Text = "设置前台划菜单";
-                    frmSetting.ShowDialog();
-                    break;
-                case "厨房划菜单":
-                    if (comboxKitchenSwipeFood.Text == "不打印")
-                    {
-                        return;
-                    }
-                    frmSetting.OpenFormFlag = EnumOpenFormFlag.Modify;
-                    frmSetting.SettingBillName = comboxKitchenSwipeFood.Text;
-                    frmSetting.Text = "设置厨房划菜单";
-                    frmSetting.ShowDialog();
-                    break;
-                case "备份单":
-                    if (comboxBackupForm.Text == "不打印")
-                    {
-                        return;
-                    }
-                    frmSetting.OpenFormFlag = EnumOpenFormFlag.Modify;
-                    frmSetting.SettingBillName = comboxBackupForm.Text;
-                    frmSetting.Text = "设置备份单";
-                    frmSetting.ShowDialog();
-                    break;
-                case "其它单":
-                    if (comboxOtherForm.Text == "不打印")
-                    {
-                        return;
-                    }
-                    frmSetting.OpenFormFlag = EnumOpenFormFlag.Modify;
-                    frmSetting.SettingBillName = comboxOtherForm.Text;
-                    frmSetting.Text = "设置其它单";
-                    frmSetting.ShowDialog();
-                    break;
+
+                Button btnType = (Button)sender;
+            
+                switch (btnType.Tag.ToString())
+                {
+                    case "厨房分单":
+                        if (comboxKitchenFoodProduction.Text == "不打印")
+                        {
+                            return;
+                        }
+                        frmSetting.OpenFormFlag = EnumOpenFormFlag.Modify;
+                        frmSetting.SettingBillName = comboxKitchenFoodProduction.Text;
+                        frmSetting.Text = "设置厨房分单";
+                        frmSetting.ShowDialog();
+                        break;
+                    case "前台划菜单":
+                        if (comboxBarSwipeFood.Text == "不打印")
+                        {
+                            return;
+                        }
+                        frmSetting.OpenFormFlag = EnumOpenFormFlag.Modify;
+                        frmSetting.SettingBillName = comboxBarSwipeFood.Text;
+                        frmSetting.Text = "设置前台划菜单";
+                        frmSetting.ShowDialog();
+                        break;
+                    case "厨房划菜单":
+                        if (comboxKitchenSwipeFood.Text == "不打印")
+                        {
+                            return;
+                        }
+                        frmSetting.OpenFormFlag = EnumOpenFormFlag.Modify;
+                        frmSetting.SettingBillName = comboxKitchenSwipeFood.Text;
+                        frmSetting.Text = "设置厨房划菜单";
+                        frmSetting.ShowDialog();
+                        break;
+                    case "备份单":
+                        if (comboxBackupForm.Text == "不打印")
+                        {
+                            return;
+                        }
+                        frmSetting.OpenFormFlag = EnumOpenFormFlag.Modify;
+                        frmSetting.SettingBillName = comboxBackupForm.Text;
+                        frmSetting.Text = "设置备份单";
+                        frmSetting.ShowDialog();
+                        break;
+                    case "其它单":
+                        if (comboxOtherForm.Text == "不打印")
+                        {
+                            return;
+                        }
+                        frmSetting.OpenFormFlag = EnumOpenFormFlag.Modify;
+                        frmSetting.SettingBillName = comboxOtherForm.Text;
+                        frmSetting.Text = "设置其它单";
+                        frmSetting.ShowDialog();
+                        break;
+                }
             }
         }
 

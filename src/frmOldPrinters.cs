@@ -56,6 +56,7 @@ namespace Obneza.Meal.ProductionV2
             frmset.Bbindingsource = this.foodPrinterAssignDataTableBindingSource;
             frmset.Frmprinters = this;
             frmset.ShowDialog();
+            frmset.Dispose();
 
         }
 
@@ -67,6 +68,7 @@ namespace Obneza.Meal.ProductionV2
             frmfoodset.Bbindingsource = this.foodPrinterAssignDataTableBindingSource;
             frmfoodset.Frmprinters = this;
             frmfoodset.ShowDialog();
+            frmfoodset.Dispose();
         }
 
         private void frmPrinters_Load(object sender, EventArgs e)
@@ -837,6 +839,7 @@ namespace Obneza.Meal.ProductionV2
 
 
             }
+            frmset.Dispose();
         }
     }
 }

@@ -406,12 +406,14 @@ namespace Obneza.Meal.ProductionV2
                     HotelMessageBox.ShowErrMessage("生成设置信息错误，请联系管理员！");
                     return;
                 }
-                FrmBitchSetPrinter frmbitchsetprinter = new FrmBitchSetPrinter();
-                frmbitchsetprinter.Foodprinterassigndatatalbe = FPDT;
-                frmbitchsetprinter.ShowDialog();
-                if (frmbitchsetprinter.DialogResult != DialogResult.OK)
-                    return;
-                FPDT = frmbitchsetprinter.Foodprinterassigndatatalbe;
+                using (FrmBitchSetPrinter frmbitchsetprinter = new FrmBitchSetPrinter())
+                {
+                    frmbitchsetprinter.Foodprinterassigndatatalbe = FPDT;
+                    frmbitchsetprinter.ShowDialog();
+                    if (frmbitchsetprinter.DialogResult != DialogResult.OK)
+                        return;
+                    FPDT = frmbitchsetprinter.Foodprinterassigndatatalbe;
+                }
                 orderfoodsprint.SetFoodsPrintersFoodTypes(mFoodTypeList, mTablelist, FPDT);
                 frmprinters.RefreshDataSource();
                 this.Close();
@@ -703,52 +705,54 @@ namespace Obneza.Meal.ProductionV2
         #region 单击打开设置打印单格式窗体
         private void btnSetOne_Click(object sender, EventArgs e)
         {
-            FrmMealPrintBillSetting frmMealPrintBillSetting = new FrmMealPrintBillSetting();
-            System.Windows.Forms.Button btnSender = (System.Windows.Forms.Button)sender;
-            switch (btnSender.Tag.ToString())
+            using (FrmMealPrintBillSetting frmMealPrintBillSetting = new FrmMealPrintBillSetting())
             {
-                case "厨房分单":
-                    if (this.comboxKitchenFoodProduction.Text == "不打印")
-                        return;
-                    frmMealPrintBillSetting.OpenFormFlag = Obneza.CommonBase.EnumOpenFormFlag.EditData;
-                    frmMealPrintBillSetting.SettingBillName = this.comboxKitchenFoodProduction.Text;
-                    frmMealPrintBillSetting.Text = "设置厨房分单";
-                    frmMealPrintBillSetting.ShowDialog();
-                    break;
-                case "前台划菜单":
-                    if (this.comboxBarSwipeFood.Text == "不打印")
-                        return;
-                    frmMealPrintBillSetting.OpenFormFlag = Obneza.CommonBase.EnumOpenFormFlag.EditData;
-                    frmMealPrintBillSetting.SettingBillName = this.comboxBarSwipeFood.Text;
-                    frmMealPrintBillSetting.Text = "设置前台划菜单";
-                    frmMealPrintBillSetting.ShowDialog();
-                    break;
-                case "厨房划菜单":
-                    if (this.comboxKitchenSwipeFood.Text == "不打印")
-                        return;
-                    frmMealPrintBillSetting.OpenFormFlag = Obneza.CommonBase.EnumOpenFormFlag.EditData;
-                    frmMealPrintBillSetting.SettingBillName = this.comboxKitchenSwipeFood.Text;
-                    frmMealPrintBillSetting.Text = "设置厨房划菜单";
-                    frmMealPrintBillSetting.ShowDialog();
-                    break;
-                case "备份单":
-                    if (this.comboxBackupForm.Text == "不打印")
-                        return;
-                    frmMealPrintBillSetting.OpenFormFlag = Obneza.CommonBase.EnumOpenFormFlag.EditData;
-                    frmMealPrintBillSetting.SettingBillName = this.comboxBackupForm.Text;
-                    frmMealPrintBillSetting.Text = "设置备份单";
-                    frmMealPrintBillSetting.ShowDialog();
-                    break;
-                case "其它单":
-                    if (this.comboxOtherForm.Text == "不打印")
-                        return;
-                    frmMealPrintBillSetting.OpenFormFlag = Obneza.CommonBase.EnumOpenFormFlag.EditData;
-                    frmMealPrintBillSetting.SettingBillName = this.comboxOtherForm.Text;
-                    frmMealPrintBillSetting.Text = "设置其它单";
-                    frmMealPrintBillSetting.ShowDialog();
-                    break;
-                default:
-                    break;
+                System.Windows.Forms.Button btnSender = (System.Windows.Forms.Button)sender;
+                switch (btnSender.Tag.ToString())
+                {
+                    case "厨房分单":
+                        if (this.comboxKitchenFoodProduction.Text == "不打印")
+                            return;
+                        frmMealPrintBillSetting.OpenFormFlag = Obneza.CommonBase.EnumOpenFormFlag.EditData;
+                        frmMealPrintBillSetting.SettingBillName = this.comboxKitchenFoodProduction.Text;
+                        frmMealPrintBillSetting.Text = "设置厨房分单";
+                        frmMealPrintBillSetting.ShowDialog();
+                        break;
+                    case "前台划菜单":
+                        if (this.comboxBarSwipeFood.Text == "不打印")
+                            return;
+                        frmMealPrintBillSetting.OpenFormFlag = Obneza.CommonBase.EnumOpenFormFlag.EditData;
+                        frmMealPrintBillSetting.SettingBillName = this.comboxBarSwipeFood.Text;
+                        frmMealPrintBillSetting.Text = "设置前台划菜单";
+                        frmMealPrintBillSetting.ShowDialog();
+                        break;
+                    case "厨房划菜单":
+                        if (this.comboxKitchenSwipeFood.Text == "不打印")
+                            return;
+                        frmMealPrintBillSetting.OpenFormFlag = Obneza.CommonBase.EnumOpenFormFlag.EditData;
+                        frmMealPrintBillSetting.SettingBillName = this.comboxKitchenSwipeFood.Text;
+                        frmMealPrintBillSetting.Text = "设置厨房划菜单";
+                        frmMealPrintBillSetting.ShowDialog();
+                        break;
+                    case "备份单":
+                        if (this.comboxBackupForm.Text == "不打印")
+                            return;
+                        frmMealPrintBillSetting.OpenFormFlag = Obneza.CommonBase.EnumOpenFormFlag.EditData;
+                        frmMealPrintBillSetting.SettingBillName = this.comboxBackupForm.Text;
+                        frmMealPrintBillSetting.Text = "设置备份单";
+                        frmMealPrintBillSetting.ShowDialog();
+                        break;
+                    case "其它单":
+                        if (this.comboxOtherForm.Text == "不打印")
+                            return;
+                        frmMealPrintBillSetting.OpenFormFlag = Obneza.CommonBase.EnumOpenFormFlag.EditData;
+                        frmMealPrintBillSetting.SettingBillName = this.comboxOtherForm.Text;
+                        frmMealPrintBillSetting.Text = "设置其它单";
+                        frmMealPrintBillSetting.ShowDialog();
+                        break;
+                    default:
+                        break;
+                }
             }
         }
         #endregion
@@ -757,8 +761,8 @@ namespace Obneza.Meal.ProductionV2
         {
             try
             {
-                String mEmpId = this.txtListdiningArea.EditValue.ToString();
-                if (mEmpId == new Guid().ToString())
+                String mEmpId = Convert.ToString(this.txtListdiningArea.EditValue);
+                if (mEmpId == new Guid().ToString() || mEmpId == "")
                 {
                     diningTablesDataTableBindingSource.Filter = "";//删掉先前设置的过滤条件
                 }
