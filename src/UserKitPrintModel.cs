@@ -185,7 +185,8 @@ namespace Obneza.Meal.ProductionV2
             float mZoom = 1f;
             float itemWidth = (float)StringRow.ItemWidth / mZoom;
             float tempFontSize = StringRow.ItemFontSize < 0 ? (float)-StringRow.ItemFontSize : (float)StringRow.ItemFontSize;
-            Font MyFontDataInt = new Font(new FontFamily(StringRow.ItemFont), tempFontSize);
+            FontFamily MyFontFamily = new FontFamily(StringRow.ItemFont);
+            Font MyFontDataInt = new Font(MyFontFamily, tempFontSize);
             //测量固定的高宽字符而不是换行的
             SizeF stringsize = e.Graphics.MeasureString(MyString, MyFontDataInt);
             StringFormat itemStringFormat = new StringFormat();
@@ -230,6 +231,9 @@ namespace Obneza.Meal.ProductionV2
             e.Graphics.DrawString(MyString, MyFontDataInt, Brushes.Black, rect, itemStringFormat);
             if (StringRow.ItemName == "RepeateTxt" || StringRow.ItemName == "orderfoodcatalog" || StringRow.ItemName == "beizhu" || StringRow.ItemName == "zhengzhuobeizhu")
                 mAddHeight = mAddHeight + (stringsize.Height - ((float)StringRow.ItemHeight / mZoom));
+            itemStringFormat.Dispose();
+            MyFontDataInt.Dispose();
+            MyFontFamily.Dispose();
         }
         /// <summary>
         /// 绘制分割线
@@ -242,6 +246,7 @@ namespace Obneza.Meal.ProductionV2
         {
             Pen pn = new Pen(Color.Black, 2);
             e.Graphics.DrawLine(pn, (float)sRow.ItemX, (float)sRow.ItemY + mAddHeight, mMaxWidth - (float)sRow.ItemX, (float)sRow.ItemY + mAddHeight);
+            pn.Dispose();
         }
         /// <summary>
         /// 绘制条形码
@@ -263,6 +268,7 @@ namespace Obneza.Meal.ProductionV2
             writer.Options = options;
             Bitmap bc = writer.Write(barstring);
             e.Graphics.DrawImage(bc, (float)sRow.ItemX, mAddHeight + (float)sRow.ItemY, (float)sRow.ItemWidth, (float)sRow.ItemHeight);
+            bc.Dispose();
         }
 
         /// <summary>
@@ -456,6 +462,10 @@ namespace Obneza.Meal.ProductionV2
                 this.cbPrintMode.Enabled = false;
             }
             this.cbNotPrintReturnSuitFood.Checked = this.mFoodPrinterSettingRow.IsNotPrintReturnSuitFood;
+            this.cbHurryFoodReprint.Checked = this.mFoodPrinterSettingRow.IsHurryFoodReprint;
+            this.cbChangeTableReprint.Checked = this.mFoodPrinterSettingRow.IsChangeTableReprint;
+            this.cbServingFoodReprint.Checked = !this.mFoodPrinterSettingRow.IsIsServingFoodReprintNull() && this.mFoodPrinterSettingRow.IsServingFoodReprint;
+            this.cbNotPrintServing.Checked = this.mFoodPrinterSettingRow.IsNotPrintServing;
 
             this.txtHeaderText.Text = this.mFoodPrinterSettingRow.BillTitle;
         }

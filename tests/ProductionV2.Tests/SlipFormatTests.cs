@@ -123,6 +123,22 @@ namespace ProductionV2.Tests
         }
 
         [Fact]
+        public void SavingAKitchenSlipKeepsTheReprintOptionsItHasStored()
+        {
+            Sql("UPDATE \"Production_FoodPrintOrderFormSettings\" SET \"IsHurryFoodReprint\"=true, \"IsChangeTableReprint\"=true, \"IsServingFoodReprint\"=true,"
+                + " \"IsNotPrintServing\"=true WHERE \"OrderFormName\"='KitchenFoodProduction80'");
+            using (Ui ui = new Ui())
+            {
+                FrmMealPrintBillSetting form = Open(EnumOpenFormFlag.FromProduction);
+                ui.ShowDialog(form, () => Ui.Click(Ui.Get<UserKitPrintModel>(form, "userBillPrintSetV21"), "btnSave"));
+                Assert.Equal(new[] { "保存成功" }, ui.Messages);
+            }
+
+            Assert.Equal("t|t|t|t", Scalar("SELECT concat_ws('|', \"IsHurryFoodReprint\", \"IsChangeTableReprint\", \"IsServingFoodReprint\", \"IsNotPrintServing\")"
+                + " FROM \"Production_FoodPrintOrderFormSettings\" WHERE \"OrderFormName\"='KitchenFoodProduction80'"));
+        }
+
+        [Fact]
         public void TheAdviceNotePreviewDrawsItsTemplateAndAWrappedNotePushesOnlyTheRowsAfterIt()
         {
             Sql("UPDATE \"Meal_SaveModel\" SET \"ItemText\"='请尽快上菜，客人赶时间，另外汤要热一点，米饭多加一碗，谢谢' WHERE \"ModelName\"='58通知单' AND \"ItemName\"='beizhu'");
