@@ -142,6 +142,20 @@ namespace ProductionV2.Tests
         }
 
         [Fact]
+        public void AHurryUpOfMergedDishesLeavesOutWhatWasReturned()
+        {
+            SetParameter("IsKitChenCombineSameFoods", "1");
+            Sql("UPDATE \"Production_FoodPrintOrderFormSettings\" SET \"IsHurryFoodReprint\"=true");
+            List<Guid> ordered = Pos.Order(Hall1, Chicken, Chicken, Pork, Pork);
+            Sql("UPDATE \"Meal_OrderFoods\" SET \"ReturnQuantity\"=1 WHERE \"Id\" IN (@p0,@p1,@p2)", ordered[0], ordered[1], ordered[3]);
+            Pos.Message(Hall1, "HurryFoodUp", ordered);
+
+            Resolve();
+
+            Assert.Equal("鱼香肉丝×1", Tasks().Rows[0]["Foods"]);
+        }
+
+        [Fact]
         public void AMessageForAnUnknownTableIsEndedWithoutTasks()
         {
             Guid message = Pos.Message(Guid.NewGuid(), "Place", Pos.Order(Hall1, Chicken));

@@ -151,6 +151,10 @@ namespace Obneza.Meal
                         }
                         else
                         {
+                            if (ress_foodsPrintInfoRow.IsProductMethods4FoodNull())//没有做法时按空串，与打印菜品的取法相同
+                            {
+                                ress_foodsPrintInfoRow.ProductMethods4Food = string.Empty;
+                            }
                             foodsPrintListTable.ImportRow(ress_foodsPrintInfoRow);
                         }
                     }
@@ -188,6 +192,7 @@ namespace Obneza.Meal
                                 {
                                     youXiangSame = true;
                                     tempFoodsPrintListRow.Quantity = tempFoodsPrintListRow.Quantity + foodsPrintListRow.Quantity;
+                                    tempFoodsPrintListRow.ReturnQuantity = tempFoodsPrintListRow.ReturnQuantity + foodsPrintListRow.ReturnQuantity;
                                     break;
                                 }
                             }
