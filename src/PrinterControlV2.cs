@@ -1697,10 +1697,11 @@ namespace Obneza.Meal.ProductionV2
             Guid BillId = Guid.Empty;
             Guid OperatorId = Guid.Empty;
             PrintConsumBillsSet PCBBL = new PrintConsumBillsSet();
-            // Prints only the first row of the table, then breaks out of the loop. A failed print
-            // is closed as completed with 打印出错 as its printer. Either way the row is marked for
-            // the kitchen, stamped and marked transferred, and then the whole table is saved. A
-            // successful print does not set IsCompleted here.
+            // Prints only the first row of the table, then breaks out of the loop. A print the
+            // printer reports as failed leaves the row unmarked, so the next pass tries it again.
+            // A bill whose layout cannot be built is closed as completed with 打印出错 as its
+            // printer. Otherwise the row is marked for the kitchen, stamped and marked transferred,
+            // and then the whole table is saved. A successful print does not set IsCompleted here.
             if (PPCBDT == null)
             {
                 return;
@@ -1726,7 +1727,7 @@ namespace Obneza.Meal.ProductionV2
                     printerInfo.PrintInfoDT = ConsumPrintdtpm;
                     if (!printerInfo.PrintAJob())
                     {
-                        throw new Exception("打印失败！");
+                        break;//打印失败，不作标记，下次轮询重打
                     }
                 }
                 catch (Exception msg)
@@ -1835,7 +1836,7 @@ namespace Obneza.Meal.ProductionV2
                         printerInfo.PrintInfoDT = ConsumPrintdtpm;
                         if (!printerInfo.PrintAJob())
                         {
-                            throw new Exception("打印失败！");
+                            break;//打印失败，不作标记，下次轮询重打
                         }
                     }
                 }

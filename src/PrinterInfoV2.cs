@@ -355,15 +355,15 @@ namespace Obneza.Meal.ProductionV2
         #region 打印订单相关公共方法
 
         /// <summary>
-        /// 设置打印任务出错时间
+        /// 设置打印任务出错时间：出错时记下开始出错的时间（已在出错中则不变），不出错时清除出错状态
         /// </summary>
         public void setPrintTaskErrTime(bool taskErr)
         {
-            if (taskErr != true)
+            if (taskErr && isPrintTaskErr != true)
             {
-                isPrintTaskErr = true;
                 dtTaskErr = TalvoZoEnvironment.GetServerDatetime();
             }
+            isPrintTaskErr = taskErr;
         }
 
         /// <summary>
@@ -448,7 +448,7 @@ namespace Obneza.Meal.ProductionV2
         /// </summary>
         public bool isNeedDeletePrintTask()
         {
-            if (!isPrinterErr)
+            if (!isPrinterErr || !isPrintTaskErr)
             {
                 return false;
             }
