@@ -524,7 +524,12 @@ namespace Obneza.Meal.ProductionV2
         private void CreateTreeViewAndPrintControl()
         {
             treeViewPrint.Nodes.Clear();
+            for (int i = flowLayoutPanel1.Controls.Count - 1; i >= 0; i--)
+            {
+                flowLayoutPanel1.Controls[i].Dispose();
+            }
             flowLayoutPanel1.Controls.Clear();
+            mPrintInfo.Clear();
             TreeNode NodeUpRoot = new TreeNode("打印机");
             NodeUpRoot.ImageIndex = 2;
             treeViewPrint.Nodes.Add(NodeUpRoot);
@@ -1327,7 +1332,7 @@ namespace Obneza.Meal.ProductionV2
                 {
                     SeeHandle = System.IO.File.ReadAllText(filepath);
                     P = (IntPtr)Convert.ToInt32(SeeHandle);
-                    PostMessage(P, 1283, IntPtr.Zero, 1283);
+                    PostMessage(P, 1283, IntPtr.Zero, (IntPtr)1283);
                 }
             }
             catch (Exception p)
@@ -1337,7 +1342,7 @@ namespace Obneza.Meal.ProductionV2
         }
 
         [DllImport("User32.dll", CharSet = CharSet.Unicode)]
-        public static extern IntPtr PostMessage(IntPtr hwnd, int wMsg, IntPtr wParam, ulong lParam);
+        public static extern IntPtr PostMessage(IntPtr hwnd, int wMsg, IntPtr wParam, IntPtr lParam);
 
         private void tabControl1_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {

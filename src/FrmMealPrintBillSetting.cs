@@ -433,7 +433,9 @@ namespace Obneza.Meal.ProductionV2
             {
                 if (!con.Controls[i].Text.Contains(mSettingBillName))
                 {
-                    con.Controls.Remove(con.Controls[i]);
+                    Control removed = con.Controls[i];
+                    con.Controls.Remove(removed);
+                    removed.Dispose();
                 }
             }
         }

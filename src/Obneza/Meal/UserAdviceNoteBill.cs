@@ -200,7 +200,8 @@ namespace Obneza.Meal
             //字体大小
             float fFontSize = sRow.ItemFontSize < 0 ? (float)-sRow.ItemFontSize : (float)sRow.ItemFontSize;
             // A negative template font size is used as its absolute value.
-            Font sFont = new Font(new FontFamily(sRow.ItemFont), fFontSize);
+            FontFamily sFontFamily = new FontFamily(sRow.ItemFont);
+            Font sFont = new Font(sFontFamily, fFontSize);
             SizeF sSize = e.Graphics.MeasureString(sText, sFont);
 
             //对齐方式
@@ -268,6 +269,9 @@ namespace Obneza.Meal
             //换行实现 
             if (sRow.ItemName == "RepeateTxt" || sRow.ItemName == "orderfoodcatalog" || sRow.ItemName == "beizhu" || sRow.ItemName == "zhengzhuobeizhu")
                 mAddHeight = mAddHeight + (sSize.Height - (float)sRow.ItemHeight / fZoom);
+            stringformat2.Dispose();
+            sFont.Dispose();
+            sFontFamily.Dispose();
         }
 
 
@@ -280,6 +284,7 @@ namespace Obneza.Meal
             // A 2-unit line runs from ItemX to the common width, at ItemY plus the running extra
             // height.
             e.Graphics.DrawLine(blackpen, (float)sRow.ItemX, (float)sRow.ItemY + mAddHeight, mMaxWidth, (float)sRow.ItemY + mAddHeight);
+            blackpen.Dispose();
         }
 
 
