@@ -47,10 +47,10 @@ namespace Obneza.Meal.ProductionV2
             FrmCookPrintMainV2  m = frmOwner;
             // True here means a print thread was still alive on the last pass; starting true
             // enters the loop.
-            bool finished = true;
-            while (finished && m!=null)
+            bool isPrinting = true;
+            while (isPrinting && m!=null)
             {
-                finished = false;
+                isPrinting = false;
                 foreach (Control tmp in m.flowLayoutPanel1.Controls)
                 {
                     // Every panel child must be a PrinterControlV2, or the cast throws.
@@ -58,7 +58,7 @@ namespace Obneza.Meal.ProductionV2
 
                     if (pc.PrintTaskThread.IsAlive)
                     {
-                        finished = true;
+                        isPrinting = true;
                         // Each live thread adds 100 ms per pass; three busy panels mean 300 ms.
                         Thread.Sleep(100); 
                     }
