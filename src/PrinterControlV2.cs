@@ -1269,7 +1269,7 @@ namespace Obneza.Meal.ProductionV2
         /// <returns></returns>
         private bool PrintKitchenTask()
         {
-            bool flag = false;
+            bool isPrintOk = false;
             // Acts only while a batch is loaded and mPrintRow is within it; otherwise it returns
             // true without printing anything.
             if (mRowcount > 0 && mPrintRow <= mRowcount)
@@ -1284,7 +1284,7 @@ namespace Obneza.Meal.ProductionV2
 
                 try
                 {
-                    flag = PrintBillByDataTable();
+                    isPrintOk = PrintBillByDataTable();
                     // IsSend and SendTime are set after PrintAJob returns, whatever value it
                     // returned; only an exception skips them.
                     RowCurrentPrintTask.IsSend = true;
@@ -1302,7 +1302,7 @@ namespace Obneza.Meal.ProductionV2
                     RowCurrentPrintTask.IsHandle = true;
                     RowCurrentPrintTask.HandleTime = TalvoZoEnvironment.GetServerDatetime();
                     RowCurrentPrintTask.IsHappenError = true;
-                    flag = false;
+                    isPrintOk = false;
                 }
 
                 try
@@ -1332,10 +1332,10 @@ namespace Obneza.Meal.ProductionV2
                 {
                     TxtLogs.Write(printerInfo.PrinterName + "监控", "菜例打印休眠时间" + mWaitTime.ToString());
                 }
-                return flag;
+                return isPrintOk;
             }
-            flag = true;
-            return flag;
+            isPrintOk = true;
+            return isPrintOk;
         }
 
         /// <summary>
