@@ -1140,58 +1140,58 @@ namespace Obneza.Meal.ProductionV2
             int retn = -100;
             switch (PrintStatus)
             {
-                case -1:
+                case (int)EnumPrinterStatus.STATUS_Initializing:
                     retn = 2;
                     break;
-                case 0:
+                case (int)EnumPrinterStatus.STATUS_NotRegistered:
                     retn = 2;
                     break;
-                case 1:
+                case (int)EnumPrinterStatus.STATUS_OK:
                     retn = 2;
                     break;
-                case 2:
+                case (int)EnumPrinterStatus.STATUS_STOPPRINT:
                     retn = 5;
                     break;
-                case 3:
+                case (int)EnumPrinterStatus.STATUS_CLEAR_STOPPRINT_END:
                     retn = 2;
                     break;
-                case 4:
+                case (int)EnumPrinterStatus.STATUS_COVEROPEN:
                     retn = 5;
                     break;
-                case 5:
+                case (int)EnumPrinterStatus.STATUS_PAPEREND:
                     retn = 5;
                     break;
-                case 6:
+                case (int)EnumPrinterStatus.STATUS_CUTTER_ERROR:
                     retn = 5;
                     break;
-                case 7:
+                case (int)EnumPrinterStatus.STATUS_PAPERNEAREND:
                     retn = 2;
                     break;
-                case 8:
+                case (int)EnumPrinterStatus.STATUS_PRINTING:
                     retn = 2;
                     break;
-                case 9:
+                case (int)EnumPrinterStatus.STATUS_PRINT_DONE:
                     retn = 2;
                     break;
-                case 10:
+                case (int)EnumPrinterStatus.STATUS_PRINT_UNDONE:
                     retn = 5;
                     break;
-                case 11:
+                case (int)EnumPrinterStatus.STATUS_OFFLINE:
                     retn = 5;
                     break;
-                case 12:
+                case (int)EnumPrinterStatus.STATUS_ABNORMAL:
                     retn = 5;
                     break;
-                case 13:
+                case (int)EnumPrinterStatus.STATUS_DEVTIMEOUT:
                     retn = 5;
                     break;
-                case 14:
+                case (int)EnumPrinterStatus.STATUS_PRNCTRL:
                     retn = 2;
                     break;
-                case 15:
+                case (int)EnumPrinterStatus.STATUS_NOPRNCTRL:
                     retn = 5;
                     break;
-                case 16:
+                case (int)EnumPrinterStatus.STATUS_NotConnected:
                     retn = 1;
                     break;
             }
