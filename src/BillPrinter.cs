@@ -108,7 +108,6 @@ namespace Obneza.Meal.ProductionV2
         /// <returns></returns>
         public virtual EnumPrinterOperationStatus ReciveASBDataFromPrinter(Byte[] send, Byte[] recv, int bufLen, ref int iReadLen)
         {
-            Byte[] byte_send = send;
             Byte[] byte_revBuffer = new Byte[128];
 
             string port = printerInfo.PrinterName;
@@ -118,7 +117,7 @@ namespace Obneza.Meal.ProductionV2
             }
             try
             {
-                SendCommandToPrinter(byte_send, byte_send.Length, ref iReadLen);
+                SendCommandToPrinter(send, send.Length, ref iReadLen);
             }
             catch (TimeoutException timeOutE)
             {
