@@ -47,7 +47,7 @@ namespace Obneza.Meal.ProductionV2
             if (iReadLen <= 0)
                 return EnumPrinterStatus.STATUS_OFFLINE;
 
-            BitArray bitArray = new BitArray(new byte[] { (byte)recv[0] });
+            BitArray bitArray = new BitArray(new byte[] { recv[0] });
 
             if (bitArray[6])
             {
