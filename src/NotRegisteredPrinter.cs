@@ -292,7 +292,7 @@ namespace Obneza.Meal.ProductionV2
             {
                 if (sRow.IsLine == false && mMaxX < sRow.ItemX + sRow.ItemWidth)
                 {
-                    mMaxX = (decimal)(sRow.ItemX + sRow.ItemWidth);
+                    mMaxX = sRow.ItemX + sRow.ItemWidth;
                 }
             }
 
