@@ -70,8 +70,8 @@ namespace Obneza.Meal.ProductionV2
                 {
                     socket = new TimeOutSocket().Connect(remoteEndPoint, 10000);
                 }
-                socket.SendTimeout = 3000;
-                socket.ReceiveTimeout = 3000;
+                socket.SendTimeout = PrinterIO.WRITETIMEOUT;
+                socket.ReceiveTimeout = PrinterIO.READTIMEOUT;
                 if (socket.Connected)
                 {
                     return EnumPrinterOperationStatus.OPERATION_OK;
@@ -334,8 +334,8 @@ namespace Obneza.Meal.ProductionV2
                 {
                     ASBSocket = new TimeOutSocket().Connect(remoteEndPoint, 10000);
                 }
-                ASBSocket.ReceiveTimeout = 3000;
-                ASBSocket.SendTimeout = 3000;
+                ASBSocket.ReceiveTimeout = PrinterIO.READTIMEOUT;
+                ASBSocket.SendTimeout = PrinterIO.WRITETIMEOUT;
             }
             catch (ArgumentNullException err)
             {
