@@ -147,7 +147,7 @@ namespace Obneza.Meal.ProductionV2
                     // the default packet gets no second header.
                     if (pingTime == mpingCount / 2 && mPrinterModel != "佳博58系列")
                     {
-                        this.Invoke(new EventHandler((param0, param1) =>
+                        this.Invoke(new EventHandler((sender, e) =>
                         {
                             richtxtShow.AppendText("正在 Ping " + mIPAdress + " 具有 1024 字节的数据:\r\n");
                         }));
@@ -162,7 +162,7 @@ namespace Obneza.Meal.ProductionV2
                 // down.
                 if (mThreadRuning)
                 {
-                    this.Invoke(new EventHandler((param0, param1) =>
+                    this.Invoke(new EventHandler((sender, e) =>
                     {
                         richtxtShow.AppendText(MakeSummarize());
                     }));
@@ -188,7 +188,7 @@ namespace Obneza.Meal.ProductionV2
                 PingReply pingReply = Ping(Ip);
                 if (mThreadRuning)
                 {
-                    richtxtShow.Invoke(new EventHandler((param0, param1) => DisplayPingReplyInfo(pingReply)));
+                    richtxtShow.Invoke(new EventHandler((sender, e) => DisplayPingReplyInfo(pingReply)));
                 }
             }
             else//RichTextBox中输出Ping返回的信息
@@ -298,7 +298,7 @@ namespace Obneza.Meal.ProductionV2
                 if (pingErrorCount > 0 || pingTimeOut > 0)
                 {
                     Header = "\r\n******请检测您的打印机是否开启，网线是否通畅。******\r\n";
-                    this.Invoke(new EventHandler((param0, param1) =>
+                    this.Invoke(new EventHandler((sender, e) =>
                     {
                         lbErrorMessage.Visible = true;
                         lbErrorMessage.ForeColor = Color.Red;
@@ -312,7 +312,7 @@ namespace Obneza.Meal.ProductionV2
             {
                 Header = "\r\n******检测到您的网线可能存在异常。******\r\n";
                 netWorkTime = (double)pingPassCount / mpingCount * 100;
-                this.Invoke(new EventHandler((param0, param1) =>
+                this.Invoke(new EventHandler((sender, e) =>
                 {
                     lbErrorMessage.Visible = true;
                     lbErrorMessage.ForeColor = Color.Red;
@@ -334,7 +334,7 @@ namespace Obneza.Meal.ProductionV2
                     }
                 }
                 netWorkTime = ((8 - OutCount) / 8) * 100;
-                this.Invoke(new EventHandler((param0, param1) =>
+                this.Invoke(new EventHandler((sender, e) =>
                 {
                     lbErrorMessage.Visible = true;
                     btnHelp.Visible = true;
