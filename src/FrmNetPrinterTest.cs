@@ -333,7 +333,7 @@ namespace Obneza.Meal.ProductionV2
                         OutCount++;
                     }
                 }
-                netWorkTime = ((8 - OutCount) / 8) * 100;
+                netWorkTime = ((mpingCount - OutCount) / mpingCount) * 100;
                 this.Invoke(new EventHandler((sender, e) =>
                 {
                     lbErrorMessage.Visible = true;
