@@ -478,22 +478,22 @@ namespace Obneza.Meal
             }
             if (!formBalancedChoice) //没有同样的打印任务
             {
-                string aa = string.Empty;
+                string suitString = string.Empty;
                 bool isSuitTitlePrint = false;
 
                 if (MealEnvironment.IsKitChenPrintSuitFoodTogether && (row.ProductMethods4Food.Length >= 2 && row.ProductMethods4Food.Substring(0, 2) == "套餐"))
                 {
-                    aa = row.ProductMethods4Food;
+                    suitString = row.ProductMethods4Food;
                     isSuitTitlePrint = true;
                 }
                 else if (mFoodPrintOrderFormSettingsRow.PrintMode == 1 && (row.ProductMethods4Food.Length >= 2 && row.ProductMethods4Food.Substring(0, 2) == "套餐"))
                 {
-                    aa = row.ProductMethods4Food;
+                    suitString = row.ProductMethods4Food;
                     isSuitTitlePrint = true;
                 }
 
                 //为打印出单准备信息
-                printTask = AddPrintTask(mFoodPrintOrderFormSettingsRow, row.FoodTypeId, formPrintername, row.FoodName, aa, row.ReceivedTime, isSuitTitlePrint, row.MealCaptainsOrderId);
+                printTask = AddPrintTask(mFoodPrintOrderFormSettingsRow, row.FoodTypeId, formPrintername, row.FoodName, suitString, row.ReceivedTime, isSuitTitlePrint, row.MealCaptainsOrderId);
             }
 
             AddAPrintFoodToTask(row, printTask);
@@ -737,20 +737,20 @@ namespace Obneza.Meal
             else //需要组打印要进行记录
             {
                 bool isBalanced = false;
-                string mPrinterName00 = string.Empty;
+                string lastPrinterName = string.Empty;
                 if (fpNotice.PrintCause == EnumPrintCause.HurryFoodUp || fpNotice.PrintCause == EnumPrintCause.Serving)//如果是催单或启菜
                 {
-                    mPrinterName00 = orderfoodPrint.GetAOrderFoodPrinter(orderfoodid, mFoodPrintOrderFormSettingsRow.OrderFormName);//获取上一次是由哪个打印机执行
+                    lastPrinterName = orderfoodPrint.GetAOrderFoodPrinter(orderfoodid, mFoodPrintOrderFormSettingsRow.OrderFormName);//获取上一次是由哪个打印机执行
                 }
                 else if (fpNotice.PrintCause == EnumPrintCause.Return)//如果是退菜
                 {
-                    mPrinterName00 = orderfoodPrint.GetAOrderFoodPrinter(mReactonId, mFoodPrintOrderFormSettingsRow.OrderFormName);//获取上一次是由哪个打印机执行
+                    lastPrinterName = orderfoodPrint.GetAOrderFoodPrinter(mReactonId, mFoodPrintOrderFormSettingsRow.OrderFormName);//获取上一次是由哪个打印机执行
                 }
 
-                if (mPrinterName00 != string.Empty)
+                if (lastPrinterName != string.Empty)
                 {
                     isBalanced = true;
-                    ascertainedPrinter = mPrinterName00;
+                    ascertainedPrinter = lastPrinterName;
                 }
 
                 if (!isBalanced)//如果没有则代表都没有 需要进行执行并记录起来
