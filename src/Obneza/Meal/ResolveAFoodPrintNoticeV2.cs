@@ -218,9 +218,9 @@ namespace Obneza.Meal
                             foodsPrintListTable.DefaultView.Sort = "MealCaptainsOrderId ASC,OrderFormId ASC";//设置排序
                         }
 
-                        foreach (DataRowView row11 in foodsPrintListTable.DefaultView)
+                        foreach (DataRowView rowView in foodsPrintListTable.DefaultView)
                         {
-                            ProductionDataSet.FoodsPrintInfoRow newFoodsPrintListRow = row11.Row as ProductionDataSet.FoodsPrintInfoRow;
+                            ProductionDataSet.FoodsPrintInfoRow newFoodsPrintListRow = rowView.Row as ProductionDataSet.FoodsPrintInfoRow;
 
                             if (!(MealEnvironment.IsKitChenPrintSuitFoodTogether && (newFoodsPrintListRow.ProductMethods4Food.Length >= 2 && newFoodsPrintListRow.ProductMethods4Food.Substring(0, 2) == "套餐")))
                             {
@@ -230,9 +230,9 @@ namespace Obneza.Meal
 
                         if (MealEnvironment.IsKitChenPrintSuitFoodTogether)
                         {
-                            foreach (DataRowView row11 in foodsPrintListTable.DefaultView)
+                            foreach (DataRowView rowView in foodsPrintListTable.DefaultView)
                             {
-                                ProductionDataSet.FoodsPrintInfoRow newFoodsPrintListRow = row11.Row as ProductionDataSet.FoodsPrintInfoRow;
+                                ProductionDataSet.FoodsPrintInfoRow newFoodsPrintListRow = rowView.Row as ProductionDataSet.FoodsPrintInfoRow;
 
                                 if ((newFoodsPrintListRow.ProductMethods4Food.Length >= 2 && newFoodsPrintListRow.ProductMethods4Food.Substring(0, 2) == "套餐"))
                                 {
@@ -869,17 +869,17 @@ namespace Obneza.Meal
         private string GetPrintFormString(string mBillStyle)
         {
             string strResult = string.Empty;
-            char[] str2 = new char[mBillStyle.Length];
+            char[] billStyleChars = new char[mBillStyle.Length];
 
-            str2 = mBillStyle.ToCharArray();//将指定字符串中的字符复制到Unicode字符数组
+            billStyleChars = mBillStyle.ToCharArray();//将指定字符串中的字符复制到Unicode字符数组
 
-            for (int i = 0; i < str2.Length; i++)
+            for (int i = 0; i < billStyleChars.Length; i++)
             {
-                if (str2[i] >= '0' && str2[i] <= '9')
+                if (billStyleChars[i] >= '0' && billStyleChars[i] <= '9')
                 {
                     break;
                 }
-                strResult += str2[i].ToString();
+                strResult += billStyleChars[i].ToString();
             }
             return strResult;
         }
