@@ -537,24 +537,24 @@ namespace Obneza.Meal.ProductionV2
             dtUsePrinters = mNewProduction.GetPrintersNoGroup();
             if (dtUsePrinters.Rows.Count > 0)
             {
-                bool NotExists = false;
+                bool PrinterExists = false;
                 if (mIsPrintServer)
                 {
                     foreach (RealPrintersRow drow in dtUsePrinters)
                     {
-                        NotExists = false;
+                        PrinterExists = false;
                         //判断打印机是否存在
                         foreach (string printerName in PrinterSettings.InstalledPrinters)
                         {
                             if (drow.PrinterName == printerName)
                             {
-                                NotExists = true;
+                                PrinterExists = true;
                                 break;
                             }
                         }
                         TreeNode NodeUp = new TreeNode(drow.PrinterName);
                         NodeUp.Tag = drow.PrinterName;
-                        if (NotExists)
+                        if (PrinterExists)
                         {
                             NodeUp.ImageIndex = 3;
                             NodeUp.Text = "(初始化)" + NodeUp.Tag.ToString();
@@ -565,7 +565,7 @@ namespace Obneza.Meal.ProductionV2
                             NodeUp.Text = "(初始化)" + NodeUp.Tag.ToString();
                         }
                         PrinterStatusClass.InsertPrinter(drow.PrinterName);
-                        PrinterInfoV2 mPrintInfoMain = new PrinterInfoV2(drow.PrinterName, NotExists == true ? EnumPrinterModel.Normal : EnumPrinterModel.Undefined, "", EnumPrinterStatus.STATUS_NotConnected, false, 0, treeViewPrint, true, mIsPrintServer, drow.ChangePrinterName, drow.PrintTimeout);
+                        PrinterInfoV2 mPrintInfoMain = new PrinterInfoV2(drow.PrinterName, PrinterExists == true ? EnumPrinterModel.Normal : EnumPrinterModel.Undefined, "", EnumPrinterStatus.STATUS_NotConnected, false, 0, treeViewPrint, true, mIsPrintServer, drow.ChangePrinterName, drow.PrintTimeout);
                         this.SetDisPlayPrinterControl(mPrintInfoMain);
                         mPrintInfo.Add(mPrintInfoMain); NodeUpRoot.Nodes.Add(NodeUp);
                     }
