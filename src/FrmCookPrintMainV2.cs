@@ -587,16 +587,16 @@ namespace Obneza.Meal.ProductionV2
             this.treeViewPrint.HideSelection = true;
         }
 
-        private void SetButtonEnable(bool flag)
+        private void SetButtonEnable(bool enabled)
         {
-            tsbRun.Enabled = flag;
-            tsbStop.Enabled = flag;
-            toolStripButton7.Enabled = flag;
-            toolStripButton3.Enabled = flag;
-            toolStripButton1.Enabled = flag;
-            tsbOldPrinterV2.Enabled = flag;
-            tsbClearBlockTask.Enabled = flag;
-            tsbSetUp.Enabled = flag;
+            tsbRun.Enabled = enabled;
+            tsbStop.Enabled = enabled;
+            toolStripButton7.Enabled = enabled;
+            toolStripButton3.Enabled = enabled;
+            toolStripButton1.Enabled = enabled;
+            tsbOldPrinterV2.Enabled = enabled;
+            tsbClearBlockTask.Enabled = enabled;
+            tsbSetUp.Enabled = enabled;
         }
 
         private void CreateServerSocket(bool mIsPrintServer)
