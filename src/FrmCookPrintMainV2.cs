@@ -1226,8 +1226,7 @@ namespace Obneza.Meal.ProductionV2
         private const int WM_QUERYENDSESSION = 0x0011;  //关机消息
         protected override void WndProc(ref System.Windows.Forms.Message m)
         {
-            int msg = m.Msg;
-            if (msg == WM_QUERYENDSESSION)
+            if (m.Msg == WM_QUERYENDSESSION)
             {
                 base.Close();
                 base.Dispose();
