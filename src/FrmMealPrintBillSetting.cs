@@ -116,7 +116,7 @@ namespace Obneza.Meal.ProductionV2
                     }
                     else
                         SetBillSettingDisplay(mSettingBillName);
-                    setColorBlack();
+                    setColorWhite();
                 }
             }
             else if (mOpenFormFlag == EnumOpenFormFlag.ConsumeBill)
@@ -131,7 +131,7 @@ namespace Obneza.Meal.ProductionV2
             }
             // Resets every remaining menu button to white, so no button is highlighted when the
             // form opens.
-            setColorBlack();
+            setColorWhite();
         }
         /// <summary>
         /// Each header toggle uses the visibility of its first paper-size button as its collapsed
@@ -341,74 +341,74 @@ namespace Obneza.Meal.ProductionV2
         private void btnKitchenSwipeFoodBill480_Click(object sender, EventArgs e)
         {
             SetBillSettingDisplay("厨房划菜单80");
-            setColorBlack();
+            setColorWhite();
             setColorBlue(btnKitchenSwipeFoodBill480);
         }
         private void btnKitchenSwipeFoodBill4lable_Click(object sender, EventArgs e)
         {
             SetBillSettingDisplay("厨房划菜单标签");
-            setColorBlack();
+            setColorWhite();
             setColorBlue(btnKitchenSwipeFoodBill4lable);
         }
         private void btnKitchenFoodProductionBill480_Click(object sender, EventArgs e)
         {
             SetBillSettingDisplay("厨房分单80");
-            setColorBlack();
+            setColorWhite();
             setColorBlue(btnKitchenFoodProductionBill480);
         }
         private void btnKitchenFoodProductionBill4lable_Click(object sender, EventArgs e)
         {
             SetBillSettingDisplay("厨房分单标签");
-            setColorBlack();
+            setColorWhite();
             setColorBlue(btnKitchenFoodProductionBill4lable);
         }
         private void btnBarSwipeFoodBill458_Click(object sender, EventArgs e)
         {
             SetBillSettingDisplay("前台划菜单58");
-            setColorBlack();
+            setColorWhite();
             setColorBlue(btnBarSwipeFoodBill458);
         }
         private void btnBarSwipeFoodBill480_Click(object sender, EventArgs e)
         {
             SetBillSettingDisplay("前台划菜单80");
-            setColorBlack();
+            setColorWhite();
             setColorBlue(btnBarSwipeFoodBill480);
         }
         private void btnBarSwipeFoodBill4lable_Click(object sender, EventArgs e)
         {
             SetBillSettingDisplay("前台划菜单标签");
-            setColorBlack();
+            setColorWhite();
             setColorBlue(btnBarSwipeFoodBill4lable);
         }
         private void btnBackupBill480_Click(object sender, EventArgs e)
         {
             SetBillSettingDisplay("备份单80");
-            setColorBlack();
+            setColorWhite();
             setColorBlue(btnBackupBill480);
         }
         private void btnBackupBill4lable_Click(object sender, EventArgs e)
         {
             SetBillSettingDisplay("备份单标签");
-            setColorBlack();
+            setColorWhite();
             setColorBlue(btnBackupBill4lable);
         }
         private void btnOtherBill480_Click(object sender, EventArgs e)
         {
             SetBillSettingDisplay("其它单80");
-            setColorBlack();
+            setColorWhite();
             setColorBlue(btnOtherBill480);
         }
         private void btnOtherBill4lable_Click(object sender, EventArgs e)
         {
             SetBillSettingDisplay("其它单标签");
-            setColorBlack();
+            setColorWhite();
             setColorBlue(btnOtherBill4lable);
         }
         /// <summary>
         /// Sets every control in flpLeft to white, including headers and any buttons that are
         /// currently hidden. It runs over whatever RemoveControl left in place.
         /// </summary>
-        private void setColorBlack()
+        private void setColorWhite()
         {
             foreach (Control item in flpLeft.Controls)
             {
