@@ -537,24 +537,24 @@ namespace Obneza.Meal.ProductionV2
             dtUsePrinters = mNewProduction.GetPrintersNoGroup();
             if (dtUsePrinters.Rows.Count > 0)
             {
-                bool NotExists = false;
+                bool PrinterExists = false;
                 if (mIsPrintServer)
                 {
                     foreach (RealPrintersRow drow in dtUsePrinters)
                     {
-                        NotExists = false;
+                        PrinterExists = false;
                         //判断打印机是否存在
                         foreach (string printerName in PrinterSettings.InstalledPrinters)
                         {
                             if (drow.PrinterName == printerName)
                             {
-                                NotExists = true;
+                                PrinterExists = true;
                                 break;
                             }
                         }
                         TreeNode NodeUp = new TreeNode(drow.PrinterName);
                         NodeUp.Tag = drow.PrinterName;
-                        if (NotExists)
+                        if (PrinterExists)
                         {
                             NodeUp.ImageIndex = 3;
                             NodeUp.Text = "(初始化)" + NodeUp.Tag.ToString();
@@ -565,7 +565,7 @@ namespace Obneza.Meal.ProductionV2
                             NodeUp.Text = "(初始化)" + NodeUp.Tag.ToString();
                         }
                         PrinterStatusClass.InsertPrinter(drow.PrinterName);
-                        PrinterInfoV2 mPrintInfoMain = new PrinterInfoV2(drow.PrinterName, NotExists == true ? EnumPrinterModel.Normal : EnumPrinterModel.Undefined, "", EnumPrinterStatus.STATUS_NotConnected, false, 0, treeViewPrint, true, mIsPrintServer, drow.ChangePrinterName, drow.PrintTimeout);
+                        PrinterInfoV2 mPrintInfoMain = new PrinterInfoV2(drow.PrinterName, PrinterExists == true ? EnumPrinterModel.Normal : EnumPrinterModel.Undefined, "", EnumPrinterStatus.STATUS_NotConnected, false, 0, treeViewPrint, true, mIsPrintServer, drow.ChangePrinterName, drow.PrintTimeout);
                         this.SetDisPlayPrinterControl(mPrintInfoMain);
                         mPrintInfo.Add(mPrintInfoMain); NodeUpRoot.Nodes.Add(NodeUp);
                     }
@@ -587,16 +587,16 @@ namespace Obneza.Meal.ProductionV2
             this.treeViewPrint.HideSelection = true;
         }
 
-        private void SetButtonEnable(bool flag)
+        private void SetButtonEnable(bool enabled)
         {
-            tsbRun.Enabled = flag;
-            tsbStop.Enabled = flag;
-            toolStripButton7.Enabled = flag;
-            toolStripButton3.Enabled = flag;
-            toolStripButton1.Enabled = flag;
-            tsbOldPrinterV2.Enabled = flag;
-            tsbClearBlockTask.Enabled = flag;
-            tsbSetUp.Enabled = flag;
+            tsbRun.Enabled = enabled;
+            tsbStop.Enabled = enabled;
+            toolStripButton7.Enabled = enabled;
+            toolStripButton3.Enabled = enabled;
+            toolStripButton1.Enabled = enabled;
+            tsbOldPrinterV2.Enabled = enabled;
+            tsbClearBlockTask.Enabled = enabled;
+            tsbSetUp.Enabled = enabled;
         }
 
         private void CreateServerSocket(bool mIsPrintServer)
@@ -1226,8 +1226,7 @@ namespace Obneza.Meal.ProductionV2
         private const int WM_QUERYENDSESSION = 0x0011;  //关机消息
         protected override void WndProc(ref System.Windows.Forms.Message m)
         {
-            int msg = m.Msg;
-            if (msg == WM_QUERYENDSESSION)
+            if (m.Msg == WM_QUERYENDSESSION)
             {
                 base.Close();
                 base.Dispose();

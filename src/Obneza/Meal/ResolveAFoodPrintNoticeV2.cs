@@ -218,9 +218,9 @@ namespace Obneza.Meal
                             foodsPrintListTable.DefaultView.Sort = "MealCaptainsOrderId ASC,OrderFormId ASC";//设置排序
                         }
 
-                        foreach (DataRowView row11 in foodsPrintListTable.DefaultView)
+                        foreach (DataRowView rowView in foodsPrintListTable.DefaultView)
                         {
-                            ProductionDataSet.FoodsPrintInfoRow newFoodsPrintListRow = row11.Row as ProductionDataSet.FoodsPrintInfoRow;
+                            ProductionDataSet.FoodsPrintInfoRow newFoodsPrintListRow = rowView.Row as ProductionDataSet.FoodsPrintInfoRow;
 
                             if (!(MealEnvironment.IsKitChenPrintSuitFoodTogether && (newFoodsPrintListRow.ProductMethods4Food.Length >= 2 && newFoodsPrintListRow.ProductMethods4Food.Substring(0, 2) == "套餐")))
                             {
@@ -230,9 +230,9 @@ namespace Obneza.Meal
 
                         if (MealEnvironment.IsKitChenPrintSuitFoodTogether)
                         {
-                            foreach (DataRowView row11 in foodsPrintListTable.DefaultView)
+                            foreach (DataRowView rowView in foodsPrintListTable.DefaultView)
                             {
-                                ProductionDataSet.FoodsPrintInfoRow newFoodsPrintListRow = row11.Row as ProductionDataSet.FoodsPrintInfoRow;
+                                ProductionDataSet.FoodsPrintInfoRow newFoodsPrintListRow = rowView.Row as ProductionDataSet.FoodsPrintInfoRow;
 
                                 if ((newFoodsPrintListRow.ProductMethods4Food.Length >= 2 && newFoodsPrintListRow.ProductMethods4Food.Substring(0, 2) == "套餐"))
                                 {
@@ -478,22 +478,22 @@ namespace Obneza.Meal
             }
             if (!formBalancedChoice) //没有同样的打印任务
             {
-                string aa = string.Empty;
+                string suitString = string.Empty;
                 bool isSuitTitlePrint = false;
 
                 if (MealEnvironment.IsKitChenPrintSuitFoodTogether && (row.ProductMethods4Food.Length >= 2 && row.ProductMethods4Food.Substring(0, 2) == "套餐"))
                 {
-                    aa = row.ProductMethods4Food;
+                    suitString = row.ProductMethods4Food;
                     isSuitTitlePrint = true;
                 }
                 else if (mFoodPrintOrderFormSettingsRow.PrintMode == 1 && (row.ProductMethods4Food.Length >= 2 && row.ProductMethods4Food.Substring(0, 2) == "套餐"))
                 {
-                    aa = row.ProductMethods4Food;
+                    suitString = row.ProductMethods4Food;
                     isSuitTitlePrint = true;
                 }
 
                 //为打印出单准备信息
-                printTask = AddPrintTask(mFoodPrintOrderFormSettingsRow, row.FoodTypeId, formPrintername, row.FoodName, aa, row.ReceivedTime, isSuitTitlePrint, row.MealCaptainsOrderId);
+                printTask = AddPrintTask(mFoodPrintOrderFormSettingsRow, row.FoodTypeId, formPrintername, row.FoodName, suitString, row.ReceivedTime, isSuitTitlePrint, row.MealCaptainsOrderId);
             }
 
             AddAPrintFoodToTask(row, printTask);
@@ -737,20 +737,20 @@ namespace Obneza.Meal
             else //需要组打印要进行记录
             {
                 bool isBalanced = false;
-                string mPrinterName00 = string.Empty;
+                string lastPrinterName = string.Empty;
                 if (fpNotice.PrintCause == EnumPrintCause.HurryFoodUp || fpNotice.PrintCause == EnumPrintCause.Serving)//如果是催单或启菜
                 {
-                    mPrinterName00 = orderfoodPrint.GetAOrderFoodPrinter(orderfoodid, mFoodPrintOrderFormSettingsRow.OrderFormName);//获取上一次是由哪个打印机执行
+                    lastPrinterName = orderfoodPrint.GetAOrderFoodPrinter(orderfoodid, mFoodPrintOrderFormSettingsRow.OrderFormName);//获取上一次是由哪个打印机执行
                 }
                 else if (fpNotice.PrintCause == EnumPrintCause.Return)//如果是退菜
                 {
-                    mPrinterName00 = orderfoodPrint.GetAOrderFoodPrinter(mReactonId, mFoodPrintOrderFormSettingsRow.OrderFormName);//获取上一次是由哪个打印机执行
+                    lastPrinterName = orderfoodPrint.GetAOrderFoodPrinter(mReactonId, mFoodPrintOrderFormSettingsRow.OrderFormName);//获取上一次是由哪个打印机执行
                 }
 
-                if (mPrinterName00 != string.Empty)
+                if (lastPrinterName != string.Empty)
                 {
                     isBalanced = true;
-                    ascertainedPrinter = mPrinterName00;
+                    ascertainedPrinter = lastPrinterName;
                 }
 
                 if (!isBalanced)//如果没有则代表都没有 需要进行执行并记录起来
@@ -869,17 +869,17 @@ namespace Obneza.Meal
         private string GetPrintFormString(string mBillStyle)
         {
             string strResult = string.Empty;
-            char[] str2 = new char[mBillStyle.Length];
+            char[] billStyleChars = new char[mBillStyle.Length];
 
-            str2 = mBillStyle.ToCharArray();//将指定字符串中的字符复制到Unicode字符数组
+            billStyleChars = mBillStyle.ToCharArray();//将指定字符串中的字符复制到Unicode字符数组
 
-            for (int i = 0; i < str2.Length; i++)
+            for (int i = 0; i < billStyleChars.Length; i++)
             {
-                if (str2[i] >= '0' && str2[i] <= '9')
+                if (billStyleChars[i] >= '0' && billStyleChars[i] <= '9')
                 {
                     break;
                 }
-                strResult += str2[i].ToString();
+                strResult += billStyleChars[i].ToString();
             }
             return strResult;
         }
