@@ -16,11 +16,11 @@ namespace Obneza.Meal.ProductionV2
         void SetCheckedListView4FoodType(System.Windows.Forms.ListView controlListView, List<Guid> mTypeId)
         {
             System.Windows.Forms.ListViewItem lv = null;
-            bool flag = false;
+            bool found = false;
             controlListView.BeginUpdate();
             foreach (dsFood.FoodTypesRow tr in DTfoodtypes)
             {
-                flag = false;
+                found = false;
                 for (int i = 0; i < mTypeId.Count; i++)
                 {
                     if (mTypeId[i] == tr.Id)
@@ -30,11 +30,11 @@ namespace Obneza.Meal.ProductionV2
                         lv.Tag = tr;
                         lv.Checked = true;
                         controlListView.Items.Add(lv);
-                        flag = true;
+                        found = true;
                         break;
                     }
                 }
-                if (!flag)
+                if (!found)
                 {
                     lv = new System.Windows.Forms.ListViewItem();
                     lv.Text = tr.FoodTypeName;
@@ -49,11 +49,11 @@ namespace Obneza.Meal.ProductionV2
         void SetCheckedListView4AreaTables(System.Windows.Forms.ListView controlListView, List<Guid> mTypeId)
         {
             System.Windows.Forms.ListViewItem lv = null;
-            bool flag = false;
+            bool found = false;
             controlListView.BeginUpdate();
             foreach (dsAreas.DiningAreasRow dr in DTdiningAreas)
             {
-                flag = false;
+                found = false;
                 for (int i = 0; i < mTypeId.Count; i++)
                 {
                     if (mTypeId[i] == dr.Id)
@@ -63,11 +63,11 @@ namespace Obneza.Meal.ProductionV2
                         lv.Tag = dr;
                         lv.Checked = true;
                         controlListView.Items.Add(lv);
-                        flag = true;
+                        found = true;
                         break;
                     }
                 }
-                if (!flag)
+                if (!found)
                 {
                     lv = new System.Windows.Forms.ListViewItem();
                     lv.Text = dr.DiningAreaName;
