@@ -46,7 +46,7 @@ namespace Obneza.Meal.ProductionV2
             controlListView.EndUpdate();
         }
 
-        void SetCheckedListView4AreaTables(System.Windows.Forms.ListView controlListView, List<Guid> mTypeId)
+        void SetCheckedListView4AreaTables(System.Windows.Forms.ListView controlListView, List<Guid> mAreaId)
         {
             System.Windows.Forms.ListViewItem lv = null;
             bool found = false;
@@ -54,9 +54,9 @@ namespace Obneza.Meal.ProductionV2
             foreach (dsAreas.DiningAreasRow dr in DTdiningAreas)
             {
                 found = false;
-                for (int i = 0; i < mTypeId.Count; i++)
+                for (int i = 0; i < mAreaId.Count; i++)
                 {
-                    if (mTypeId[i] == dr.Id)
+                    if (mAreaId[i] == dr.Id)
                     {
                         lv = new System.Windows.Forms.ListViewItem();
                         lv.Text = dr.DiningAreaName;
@@ -323,8 +323,8 @@ namespace Obneza.Meal.ProductionV2
             }
             foreach (System.Windows.Forms.ListViewItem lvi in lvKitchenTables.CheckedItems)
             {
-                dsAreas.DiningAreasRow mFoodTypesrow = (dsAreas.DiningAreasRow)lvi.Tag;
-                mlistDiningAreaId.Add(mFoodTypesrow.Id);
+                dsAreas.DiningAreasRow mDiningAreasrow = (dsAreas.DiningAreasRow)lvi.Tag;
+                mlistDiningAreaId.Add(mDiningAreasrow.Id);
             }
             FrmSpecialTables frm = new FrmSpecialTables();
             frm.AreaTableIdlist = mlistDiningAreaId;
