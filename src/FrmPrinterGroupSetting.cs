@@ -16,11 +16,11 @@ namespace Obneza.Meal.ProductionV2
         void SetCheckedListView4FoodType(System.Windows.Forms.ListView controlListView, List<Guid> mTypeId)
         {
             System.Windows.Forms.ListViewItem lv = null;
-            bool flag = false;
+            bool found = false;
             controlListView.BeginUpdate();
             foreach (dsFood.FoodTypesRow tr in DTfoodtypes)
             {
-                flag = false;
+                found = false;
                 for (int i = 0; i < mTypeId.Count; i++)
                 {
                     if (mTypeId[i] == tr.Id)
@@ -30,11 +30,11 @@ namespace Obneza.Meal.ProductionV2
                         lv.Tag = tr;
                         lv.Checked = true;
                         controlListView.Items.Add(lv);
-                        flag = true;
+                        found = true;
                         break;
                     }
                 }
-                if (!flag)
+                if (!found)
                 {
                     lv = new System.Windows.Forms.ListViewItem();
                     lv.Text = tr.FoodTypeName;
@@ -46,28 +46,28 @@ namespace Obneza.Meal.ProductionV2
             controlListView.EndUpdate();
         }
 
-        void SetCheckedListView4AreaTables(System.Windows.Forms.ListView controlListView, List<Guid> mTypeId)
+        void SetCheckedListView4AreaTables(System.Windows.Forms.ListView controlListView, List<Guid> mAreaId)
         {
             System.Windows.Forms.ListViewItem lv = null;
-            bool flag = false;
+            bool found = false;
             controlListView.BeginUpdate();
             foreach (dsAreas.DiningAreasRow dr in DTdiningAreas)
             {
-                flag = false;
-                for (int i = 0; i < mTypeId.Count; i++)
+                found = false;
+                for (int i = 0; i < mAreaId.Count; i++)
                 {
-                    if (mTypeId[i] == dr.Id)
+                    if (mAreaId[i] == dr.Id)
                     {
                         lv = new System.Windows.Forms.ListViewItem();
                         lv.Text = dr.DiningAreaName;
                         lv.Tag = dr;
                         lv.Checked = true;
                         controlListView.Items.Add(lv);
-                        flag = true;
+                        found = true;
                         break;
                     }
                 }
-                if (!flag)
+                if (!found)
                 {
                     lv = new System.Windows.Forms.ListViewItem();
                     lv.Text = dr.DiningAreaName;
@@ -323,8 +323,8 @@ namespace Obneza.Meal.ProductionV2
             }
             foreach (System.Windows.Forms.ListViewItem lvi in lvKitchenTables.CheckedItems)
             {
-                dsAreas.DiningAreasRow mFoodTypesrow = (dsAreas.DiningAreasRow)lvi.Tag;
-                mlistDiningAreaId.Add(mFoodTypesrow.Id);
+                dsAreas.DiningAreasRow mDiningAreasrow = (dsAreas.DiningAreasRow)lvi.Tag;
+                mlistDiningAreaId.Add(mDiningAreasrow.Id);
             }
             FrmSpecialTables frm = new FrmSpecialTables();
             frm.AreaTableIdlist = mlistDiningAreaId;
