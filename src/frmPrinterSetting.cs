@@ -531,7 +531,7 @@ namespace Obneza.Meal.ProductionV2
             dr.DiningAreaName = "全部";
             dr.Spell = "qb";
             dr.BarId = Guid.Empty;
-            dr.ApplicablePriceSpec = (byte)1;
+            dr.ApplicablePriceSpec = 1;
             dr.Comment = "";
             mDTAreas.AddDiningAreasRow(dr);
         }
