@@ -761,8 +761,8 @@ namespace Obneza.Meal.ProductionV2
         {
             try
             {
-                String mEmpId = Convert.ToString(this.txtListdiningArea.EditValue);
-                if (mEmpId == new Guid().ToString() || mEmpId == "")
+                String mAreaId = Convert.ToString(this.txtListdiningArea.EditValue);
+                if (mAreaId == new Guid().ToString() || mAreaId == "")
                 {
                     diningTablesDataTableBindingSource.Filter = "";//删掉先前设置的过滤条件
                 }
