@@ -531,7 +531,7 @@ namespace Obneza.Meal.ProductionV2
             dr.DiningAreaName = "全部";
             dr.Spell = "qb";
             dr.BarId = Guid.Empty;
-            dr.ApplicablePriceSpec = (byte)1;
+            dr.ApplicablePriceSpec = 1;
             dr.Comment = "";
             mDTAreas.AddDiningAreasRow(dr);
         }
@@ -761,8 +761,8 @@ namespace Obneza.Meal.ProductionV2
         {
             try
             {
-                String mEmpId = Convert.ToString(this.txtListdiningArea.EditValue);
-                if (mEmpId == new Guid().ToString() || mEmpId == "")
+                String mAreaId = Convert.ToString(this.txtListdiningArea.EditValue);
+                if (mAreaId == new Guid().ToString() || mAreaId == "")
                 {
                     diningTablesDataTableBindingSource.Filter = "";//删掉先前设置的过滤条件
                 }
