@@ -19,10 +19,10 @@ namespace Obneza.Meal.ProductionV2
     public class NotRegisteredPrinter : BillPrinter
     {
         /// <summary>
-        /// Hides the base field of the same name. CheckJob sets it when the queue is empty, and the
-        /// next PrinterIsReady clears it, so it skips one queue wait.
+        /// CheckJob sets it when the queue is empty, and the next PrinterIsReady clears it, so it
+        /// skips one queue wait.
         /// </summary>
-        new private bool isPrintOk = false;
+        private bool isPrintOk = false;
         private Int32 checkOnLineInterval;
         private System.Drawing.Printing.PrintDocument printFoodBill;
         public UInt32 currentJobId;
